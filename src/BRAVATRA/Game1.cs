@@ -225,36 +225,6 @@ namespace EldeNex {
 
         private SpriteBatch spriteBatch;
 
-        enum State {
-            Opning01,     // オープニング1
-            occurrence,     // 発生
-            Opning02,     // オープニング2
-            Question01,     // 質問画面1
-            Question02,     // 質問2
-            Question03,     // 質問3
-            tegami,     // 手紙
-            baan,            // バーン音
-            title01,     // タイトル１
-            title02,     // タイトル画面
-            hazimariNo01,    // はじまりの街
-            kaizokuNorth,     // 山エリア
-            jrLevel,     // ジュニアレベル
-            sainanLevel,     // 少年レベル
-            runsaveLevel,    // ランアンドセーブタウン
-            bmLevel,     // バナナマネーレベル
-            blzyLevel,     // ブルージーレベル
-            jBLevel,     // J&Bレベル
-            hergarianChapel, // ハーギリアン教会
-            syuruLevel,     // シュールレベル
-            dokkanLevel,     // 灰王ニョロメレベル
-            kuwaBasic, // 郷愁郷愁
-            cyokonari, // 大蛇チョチョリコ・
-            tramLevel,     // とっとっとっとっとっ
-            UGEvilsLevel, // 地面
-            UGSoulLevel, // 雲
-            HF,    // 一つのEND
-            GameEnd     // ゲーム終わり
-        };
         private State gameState;
         private byte totalLevel;         // その回の取ったトータルレベル
 
