@@ -9,6 +9,7 @@ namespace EldeNex
         {
             using (Game1 game = new Game1())
             {
+                game.Components.Add(new KeyboardGamePad(game));
                 game.Run();
             }
         }

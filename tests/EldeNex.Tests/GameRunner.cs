@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Diagnostics;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Storage;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EldeNex.Tests
+{
+    /// <summary>
+    /// Runs Game1 with the pad stand-in through MonoGame's own loop (event pump, then Tick),
+    /// one fixed 60 Hz step per frame without waiting for the wall clock.
+    /// </summary>
+    sealed class GameRunner : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public readonly Game1 Game;
+        public readonly KeyboardGamePad Pad;
+        public readonly string SaveFolder;
+        public bool Exited;
+        readonly object platform;
+        readonly MethodInfo pumpEvents;
+
+        public GameRunner(int? savedLevel = null)
+        {
+            SaveFolder = Path.Combine(Path.GetTempPath(), "eldenex-test-" + Guid.NewGuid().ToString("N"));
+            StorageDevice.SaveFolder = SaveFolder;
+            if (savedLevel != null)
+            {
+                Directory.CreateDirectory(Path.Combine(SaveFolder, "SYNOVOStorage"));
+                File.WriteAllText(SavePath, "<?xml version=\"1.0\"?>\n<GameData><saveLevel>" + savedLevel + "</saveLevel></GameData>");
+            }
+            Game = new Game1();
+            Pad = new KeyboardGamePad(Game);
+            Game.Components.Add(Pad);
+            Game.Exiting += (s, e) => Exited = true;
+            platform = typeof(Game).GetField("Platform", Any).GetValue(Game);
+            pumpEvents = platform.GetType().GetMethod("SdlRunLoop", Any);
+            Game.RunOneFrame();
+            if (savedLevel != null)
+            {
+                Press(Buttons.Start);
+                Until(() => State != "Loading", 10);
+            }
+        }
+
+        public string SavePath { get { return Path.Combine(SaveFolder, "SYNOVOStorage", " SYNOVOSaveData.sav"); } }
+
+        public string State { get { return Get("gameState").ToString(); } }
+
+        public int Level { get { return Convert.ToInt32(Get("totalLevel")); } }
+
+        public object Get(string field)
+        {
+            return typeof(Game1).GetField(field, Any).GetValue(Game);
+        }
+
+        public void Frame()
+        {
+            pumpEvents.Invoke(platform, null);
+            typeof(Game).GetField("_accumulatedElapsedTime", Any).SetValue(Game, Game.TargetElapsedTime);
+            Stopwatch timer = (Stopwatch)typeof(Game).GetField("_gameTimer", Any).GetValue(Game);
+            typeof(Game).GetField("_previousTicks", Any).SetValue(Game, timer.Elapsed.Ticks);
+            Game.Tick();
+        }
+
+        public void Frames(int count)
+        {
+            for (int i = 0; i < count; i++) Frame();
+        }
+
+        /// <summary>Holds the buttons for the given frames, then lets them go for one frame.</summary>
+        public void Press(Buttons buttons, int frames = 1)
+        {
+            Pad.Held = buttons;
+            Frames(frames + 1);
+            Pad.Held = 0;
+            Frames(2);
+        }
+
+        /// <summary>Lets frames pass until the condition holds; fails after the given seconds of game time.</summary>
+        public void Until(Func<bool> condition, int seconds)
+        {
+            for (int i = 0; !condition(); i++)
+            {
+                Assert.True(i < seconds * 60, "condition not reached in " + seconds + " s; state " + State + ", level " + Level);
+                Frame();
+            }
+        }
+
+        /// <summary>Presses the buttons every 20 frames until the condition holds.</summary>
+        public void PressUntil(Buttons buttons, Func<bool> condition, int seconds)
+        {
+            for (int i = 0; !condition(); i++)
+            {
+                Assert.True(i < seconds * 3, "condition not reached in " + seconds + " s; state " + State + ", level " + Level);
+                Press(buttons);
+                Frames(17);
+            }
+        }
+
+        public void Dispose()
+        {
+            Game.Dispose();
+            if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+        }
+    }
+}
