@@ -3,6 +3,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using Xunit;
@@ -25,10 +26,12 @@ namespace EldeNex.Tests
         public bool Exited;
         readonly object platform;
         readonly MethodInfo pumpEvents;
+        readonly bool ownSaveFolder;
 
-        public GameRunner(int? savedLevel = null)
+        public GameRunner(int? savedLevel = null, string saveFolder = null)
         {
-            SaveFolder = Path.Combine(Path.GetTempPath(), "eldenex-test-" + Guid.NewGuid().ToString("N"));
+            ownSaveFolder = saveFolder == null;
+            SaveFolder = saveFolder ?? Path.Combine(Path.GetTempPath(), "eldenex-test-" + Guid.NewGuid().ToString("N"));
             StorageDevice.SaveFolder = SaveFolder;
             if (savedLevel != null)
             {
@@ -53,7 +56,12 @@ namespace EldeNex.Tests
 
         public string State { get { return Get("gameState").ToString(); } }
 
-        public int Level { get { return Convert.ToInt32(Get("totalLevel")); } }
+        public int Level { get { return Int("totalLevel"); } }
+
+        public int Int(string field)
+        {
+            return Convert.ToInt32(Get(field));
+        }
 
         public object Get(string field)
         {
@@ -107,7 +115,10 @@ namespace EldeNex.Tests
         public void Dispose()
         {
             Game.Dispose();
-            if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+            // MonoGame closes OpenAL with the game but keeps it marked as open: let the next game open it again.
+            FieldInfo audioState = typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic);
+            audioState.SetValue(null, Enum.ToObject(audioState.FieldType, 0));
+            if (ownSaveFolder && Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
         }
     }
 }
