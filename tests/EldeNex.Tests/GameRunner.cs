@@ -82,11 +82,11 @@ namespace EldeNex.Tests
             for (int i = 0; i < count; i++) Frame();
         }
 
-        /// <summary>Holds the buttons for the given frames, then lets them go for one frame.</summary>
+        /// <summary>Holds the buttons for the given frames (the game sees them a frame later), then lets them go.</summary>
         public void Press(Buttons buttons, int frames = 1)
         {
             Pad.Held = buttons;
-            Frames(frames + 1);
+            Frames(frames);
             Pad.Held = 0;
             Frames(2);
         }
@@ -110,6 +110,69 @@ namespace EldeNex.Tests
                 Press(buttons);
                 Frames(17);
             }
+        }
+
+        public Vector3 Position { get { return (Vector3)Get("position"); } }
+
+        /// <summary>Turns with DPad Left, a quarter at a time, until the view faces the angle.</summary>
+        public void Face(int angle)
+        {
+            for (int i = 0; i < 4 && (float)Get("angle") != angle; i++)
+            {
+                Press(Buttons.DPadLeft);
+                Until(() => !(bool)Get("angleLeftFlg"), 3);
+            }
+            Assert.Equal(angle, (float)Get("angle"));
+        }
+
+        /// <summary>Walks ahead, a cell a press, to the cell.</summary>
+        public void WalkTo(int x, int z)
+        {
+            for (int i = 0; Position.X != x || Position.Z != z; i++)
+            {
+                Assert.True(i < 10, "no way to " + x + "," + z + " from " + Position);
+                Press(Buttons.DPadUp);
+                Until(() => !(bool)Get("warkFlg"), 5);
+            }
+        }
+
+        /// <summary>Turns and walks leg by leg: each leg faces an angle and walks to a cell.</summary>
+        public void Go(params (int angle, int x, int z)[] legs)
+        {
+            foreach (var (angle, x, z) in legs)
+            {
+                Face(angle);
+                WalkTo(x, z);
+            }
+        }
+
+        /// <summary>Walks into the door ahead until its screen comes up.</summary>
+        public void Enter(string state)
+        {
+            PressUntil(Buttons.DPadUp, () => State == state, 10);
+        }
+
+        /// <summary>Moves the on-screen arrow with the DPad until it points at the spot.</summary>
+        public void PointAt(int x, int y)
+        {
+            for (int i = 0; i < 400; i++)
+            {
+                int arrowX = Int("arrowPosX"), arrowY = Int("arrowPosY");
+                Buttons held = (arrowX > x + 1 ? Buttons.DPadLeft : arrowX < x - 1 ? Buttons.DPadRight : 0)
+                    | (arrowY > y + 1 ? Buttons.DPadUp : arrowY < y - 1 ? Buttons.DPadDown : 0);
+                if (held == 0) break;
+                Pad.Held = held;
+                Frame();
+            }
+            Pad.Held = 0;
+            Frames(2);
+        }
+
+        /// <summary>Plays a snake bite through, when one came, back to the seaside map.</summary>
+        public void PassSnakeBite()
+        {
+            if (State == "SyuruSyuru") PressUntil(Buttons.A, () => State == "SeasideMap", 30);
+            Frames(2);
         }
 
         public void Dispose()
