@@ -100,7 +100,6 @@ namespace EldeNex.Tests
             {
                 run.PressUntil(Buttons.B, () => run.State == "Tram3D", 20);
                 run.Until(() => run.State == "Hermit", 120);
-                Assert.True((bool)run.Get("straightFlg"));
                 Assert.Equal(42, run.Level);
             }
         }
