@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
@@ -178,9 +179,14 @@ namespace EldeNex.Tests
         public void Dispose()
         {
             Game.Dispose();
-            // MonoGame closes OpenAL with the game but keeps it marked as open: let the next game open it again.
-            FieldInfo audioState = typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic);
+            // MonoGame closes OpenAL with the game but keeps it marked as open, and keeps the sound instances
+            // that hold the closed sources: let the next game open it again with none of them.
+            const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
+            FieldInfo audioState = typeof(SoundEffect).GetField("_systemState", Static);
             audioState.SetValue(null, Enum.ToObject(audioState.FieldType, 0));
+            Type pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
+            ((IList)pool.GetField("_playingInstances", Static).GetValue(null)).Clear();
+            ((IList)pool.GetField("_pooledInstances", Static).GetValue(null)).Clear();
             if (ownSaveFolder && Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
         }
     }
