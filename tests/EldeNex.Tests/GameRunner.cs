@@ -20,6 +20,9 @@ namespace EldeNex.Tests
     sealed class GameRunner : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static readonly FieldInfo AccumulatedTime = typeof(Game).GetField("_accumulatedElapsedTime", Any);
+        static readonly FieldInfo GameTimer = typeof(Game).GetField("_gameTimer", Any);
+        static readonly FieldInfo PreviousTicks = typeof(Game).GetField("_previousTicks", Any);
 
         public readonly Game1 Game;
         public readonly KeyboardGamePad Pad;
@@ -72,9 +75,8 @@ namespace EldeNex.Tests
         public void Frame()
         {
             pumpEvents.Invoke(platform, null);
-            typeof(Game).GetField("_accumulatedElapsedTime", Any).SetValue(Game, Game.TargetElapsedTime);
-            Stopwatch timer = (Stopwatch)typeof(Game).GetField("_gameTimer", Any).GetValue(Game);
-            typeof(Game).GetField("_previousTicks", Any).SetValue(Game, timer.Elapsed.Ticks);
+            AccumulatedTime.SetValue(Game, Game.TargetElapsedTime);
+            PreviousTicks.SetValue(Game, ((Stopwatch)GameTimer.GetValue(Game)).Elapsed.Ticks);
             Game.Tick();
         }
 
@@ -132,9 +134,15 @@ namespace EldeNex.Tests
             for (int i = 0; Position.X != x || Position.Z != z; i++)
             {
                 Assert.True(i < 10, "no way to " + x + "," + z + " from " + Position);
-                Press(Buttons.DPadUp);
-                Until(() => !(bool)Get("warkFlg"), 5);
+                Step();
             }
+        }
+
+        /// <summary>One tap of DPad Up, then waits until the step is over.</summary>
+        public void Step()
+        {
+            Press(Buttons.DPadUp);
+            Until(() => !(bool)Get("warkFlg"), 5);
         }
 
         /// <summary>Turns and walks leg by leg: each leg faces an angle and walks to a cell.</summary>

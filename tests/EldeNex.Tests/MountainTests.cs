@@ -37,20 +37,13 @@ namespace EldeNex.Tests
             }
         }
 
-        /// <summary>One tap of a button in the maze, then waits until the turn or step is over.</summary>
-        static void Tap(GameRunner run, Buttons button)
-        {
-            run.Press(button);
-            run.Until(() => !(bool)run.Get("warkFlg") && !(bool)run.Get("angleLeftFlg") && !(bool)run.Get("angleRightFlg"), 5);
-        }
-
         /// <summary>Faces each angle in turn and takes one step, as the maze route says.</summary>
         static void Steps(GameRunner run, params int[] angles)
         {
             foreach (int angle in angles)
             {
                 run.Face(angle);
-                Tap(run, Buttons.DPadUp);
+                run.Step();
             }
         }
 
