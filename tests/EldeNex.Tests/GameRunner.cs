@@ -186,15 +186,21 @@ namespace EldeNex.Tests
 
         public void Dispose()
         {
-            Game.Dispose();
-            // MonoGame closes OpenAL with the game but keeps it marked as open, and keeps the sound instances
-            // that hold the closed sources: let the next game open it again with none of them.
+            // MonoGame closes OpenAL with the game but keeps it marked as open, and keeps the game's sounds.
+            // Release them while this game's OpenAL is still open: left to their finalizers, they would free
+            // the sources and buffers of a later game that happen to carry the same numbers.
             const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
+            Type pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
+            foreach (string list in new[] { "_playingInstances", "_pooledInstances" })
+            {
+                IList instances = (IList)pool.GetField(list, Static).GetValue(null);
+                foreach (SoundEffectInstance instance in new ArrayList(instances)) instance.Dispose();
+                instances.Clear();
+            }
+            ((WaveBank)Get("waveBank")).Dispose();
+            Game.Dispose();
             FieldInfo audioState = typeof(SoundEffect).GetField("_systemState", Static);
             audioState.SetValue(null, Enum.ToObject(audioState.FieldType, 0));
-            Type pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
-            ((IList)pool.GetField("_playingInstances", Static).GetValue(null)).Clear();
-            ((IList)pool.GetField("_pooledInstances", Static).GetValue(null)).Clear();
             if (ownSaveFolder && Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
         }
     }
