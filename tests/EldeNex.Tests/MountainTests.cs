@@ -121,6 +121,20 @@ namespace EldeNex.Tests
         }
 
         [Fact]
+        public void HoldingUpWhileWalkingTheMazeDropsOneFloorAStep()
+        {
+            using (GameRunner run = new GameRunner(savedLevel: 43))
+            {
+                EnterUnderground(run);
+                run.Face(270);
+                run.Press(Buttons.DPadUp, 20);
+                run.Until(() => !(bool)run.Get("warkFlg"), 5);
+                run.Step();
+                Assert.Equal(new Vector3(-4, 3.5f, 0), run.Position);
+            }
+        }
+
+        [Fact]
         public void FriendGivesTheMatchAndBLeadsBackIntoTheMaze()
         {
             using (GameRunner run = new GameRunner(savedLevel: 43))

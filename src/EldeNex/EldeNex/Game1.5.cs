@@ -157,7 +157,7 @@ namespace EldeNex
                                 }
                             }
 
-                            if (position.Y == 4.5f || position.Y == 3.5f || position.Y == 2.5f || position.Y == 1.5f)
+                            if (position.Y == fallOldY && (position.Y == 4.5f || position.Y == 3.5f || position.Y == 2.5f || position.Y == 1.5f))
                             {
                                 fallOldY--;
                             }
@@ -241,7 +241,7 @@ namespace EldeNex
                                 }
                             }
 
-                            if (position.Y == 4.5f || position.Y == 3.5f || position.Y == 2.5f || position.Y == 1.5f)
+                            if (position.Y == fallOldY && (position.Y == 4.5f || position.Y == 3.5f || position.Y == 2.5f || position.Y == 1.5f))
                             {
                                 fallOldY--;
                             }
@@ -332,7 +332,7 @@ namespace EldeNex
                                 }
                             }
 
-                            if (position.Y == 4.5f || position.Y == 3.5f)
+                            if (position.Y == fallOldY && (position.Y == 4.5f || position.Y == 3.5f))
                             {
                                 fallOldY--;
                             }
@@ -422,7 +422,7 @@ namespace EldeNex
                                 }
                             }
 
-                            if (position.Y == 4.5f || position.Y == 3.5f)
+                            if (position.Y == fallOldY && (position.Y == 4.5f || position.Y == 3.5f))
                             {
                                 fallOldY--;
                             }
