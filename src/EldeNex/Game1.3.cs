@@ -228,7 +228,7 @@ namespace EldeNex
                 }
                 else if (900 < bmTime05 && bmTime05 <= 1000)
                 {
-                    spriteBatch.Draw(bmArmBasic, new Vector2(380, 360), fadeInOutColor);    //←腕だけ
+                    spriteBatch.Draw(bmArmBasic, new Vector2(384, 360), fadeInOutColor);    //←腕だけ
                 }
             }
 

@@ -559,7 +559,7 @@ namespace EldeNex
 					{
 						if ( !this.hermitLevelFlg01 )
 						{
-							if ( !this.hermitLevelFlg02 || !this.hermitExitFlg )
+							if ( !this.hermitLevelFlg02 && !this.hermitExitFlg )
 							{
 								this.hermitCueFlg = false;
 								this.fadeInOutFlg = false;
@@ -620,7 +620,7 @@ namespace EldeNex
 					{
 						if ( !this.hermitLevelFlg01 )
 						{
-							if ( !this.hermitLevelFlg02 || !this.hermitExitFlg )
+							if ( !this.hermitLevelFlg02 && !this.hermitExitFlg )
 							{
 								this.hermitCueFlg = false;
 								this.fadeInOutFlg = false;

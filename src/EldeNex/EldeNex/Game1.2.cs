@@ -593,14 +593,14 @@ namespace EldeNex {
             } else if (kaizokuFlg04) {
                 //名前の移動・拡大時間を測ろう
                 kaizokuTime02 += (float)(gameTime.ElapsedGameTime.Milliseconds * 0.2);
-                //位置を変えよう
-                kaizokuVec = new Vector2(384 + (int)kaizokuTime02, 104);
-                //切り抜こう
-                kaizokuRec = new Rectangle(0, 0, 512 - (int)kaizokuTime02, 512);
                 //名前の移動・拡大時間が512より大きかったら512にするよ
                 if (kaizokuTime02 > 512.0f) {
                     kaizokuTime02 = 512.0f;
                 }
+                //位置を変えよう
+                kaizokuVec = new Vector2(384 + (int)kaizokuTime02, 104);
+                //切り抜こう
+                kaizokuRec = new Rectangle(0, 0, 512 - (int)kaizokuTime02, 512);
                 //左にまで移動したら
                 if (kaizokuTime02 == 512.0f) {
                     //フェードインさせるよ

@@ -365,7 +365,7 @@ namespace EldeNex
                 }
                 else if (100 < hermitTime01 && hermitTime01 <= 200)
                 {
-                    spriteBatch.Draw(hermitCane02, new Vector2(512, 104), Color.White);
+                    spriteBatch.Draw(hermitCane02, new Vector2(512, 104), fadeInOutColor);
                 }
                 else if (200 < hermitTime01)
                 {

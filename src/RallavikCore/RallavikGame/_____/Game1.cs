@@ -65,7 +65,7 @@ namespace EldeNex
                             spriteBatch.Draw(wahaha, new Vector2(384, 104), Color.White);
                         }
 
-                        if ((bluzyTime01 <= 1300 ) || (2500 < bluzyTime01))
+                        if ((bluzyTime01 <= 1300 ) || (2510 < bluzyTime01))
                         {
                             spriteBatch.Draw(bluzyArm01, new Vector2(384, 360), fadeInOutColor);
                         }
