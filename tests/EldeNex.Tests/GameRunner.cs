@@ -138,10 +138,10 @@ namespace EldeNex.Tests
             }
         }
 
-        /// <summary>One tap of DPad Up, then waits until the step is over.</summary>
-        public void Step()
+        /// <summary>Holds DPad Up for the given frames (one tap by default), then waits until the step is over.</summary>
+        public void Step(int frames = 1)
         {
-            Press(Buttons.DPadUp);
+            Press(Buttons.DPadUp, frames);
             Until(() => !(bool)Get("warkFlg"), 5);
         }
 

@@ -127,8 +127,7 @@ namespace EldeNex.Tests
             {
                 EnterUnderground(run);
                 run.Face(270);
-                run.Press(Buttons.DPadUp, 20);
-                run.Until(() => !(bool)run.Get("warkFlg"), 5);
+                run.Step(20);
                 run.Step();
                 Assert.Equal(new Vector3(-4, 3.5f, 0), run.Position);
             }
