@@ -115,7 +115,7 @@ namespace EldeNex
 
             if (bmState == 1 && !bmLevelFlg01)
             {
-                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(135, 206, 235, (int)(byte)fadeHelpTime));   //←棚
+                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(135, 206, 235, (int)fadeHelpTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
 
                 if (bmTime04 <= 1300)
@@ -191,7 +191,7 @@ namespace EldeNex
 
             if (bmState == 2 && !bmLevelFlg01)
             {
-                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 165, 0, (int)(byte)fadeStringTime));   //←棚
+                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 165, 0, (int)fadeStringTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
                 spriteBatch.Draw(bmBanana01, new Vector2(640, 232), fadeInOutColor);    //←バナナの棚
 
@@ -234,7 +234,7 @@ namespace EldeNex
 
             if (bmState == 3)
             {
-                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 190, 200, (int)(byte)fadeHelpTime));   //←棚
+                spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 190, 200, (int)fadeHelpTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
                 spriteBatch.Draw(bmBanana01, new Vector2(640, 232), fadeInOutColor);    //←バナナの棚
                 spriteBatch.Draw(bmArmBasic, new Vector2(384, 360), fadeInOutColor);    //←腕だけ

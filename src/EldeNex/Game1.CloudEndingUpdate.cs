@@ -30,11 +30,8 @@ namespace EldeNex
                 // プレイヤー移動フラグがオフなら。
                 if (!angleFlg)
                 {
-                    // GamePadStateのDPad情報を代入。
-                    GamePadDPad dPad = this.gamePadState.DPad;
-
                     // 左移動がオンで右移動がオフなら。
-                    if (dPad.Left == ButtonState.Pressed && !this.angleRightFlg)
+                    if (this.gamePadState.DPad.Left == ButtonState.Pressed && !this.angleRightFlg)
                     {
                         // 左移動をオン。
                         this.angleLeftFlg = true;
@@ -52,7 +49,7 @@ namespace EldeNex
                     if (this.angleLeftFlg)
                     {
                         // 見る角度を放射.
-                        this.angle += (float)gameTime.ElapsedGameTime.Milliseconds * 0.075f;
+                        this.angle += gameTime.ElapsedGameTime.Milliseconds * 0.075f;
                         // もし放射された角度が90、もしくは0になったなら。
                         if (angle >= angleOld)
                         {
@@ -72,11 +69,8 @@ namespace EldeNex
                         }
                     }
 
-                    // GamePadStateのDPad情報を代入。
-                    dPad = this.gamePadState.DPad;
-
                     // 右移動がオンで左移動がオフなら。
-                    if (dPad.Right == ButtonState.Pressed && !this.angleLeftFlg)
+                    if (this.gamePadState.DPad.Right == ButtonState.Pressed && !this.angleLeftFlg)
                     {
                         // 右移動をオン。
                         this.angleRightFlg = true;
@@ -94,7 +88,7 @@ namespace EldeNex
                     if (this.angleRightFlg)
                     {
                         // 見る角度を放射.
-                        this.angle -= (float)gameTime.ElapsedGameTime.Milliseconds * 0.075f;
+                        this.angle -= gameTime.ElapsedGameTime.Milliseconds * 0.075f;
                         // もし放射された角度が90、もしくは0になったなら。
                         if (angle <= angleOld)
                         {
@@ -121,10 +115,8 @@ namespace EldeNex
                     // ランダム値が。
                     if (this.cloudRandom == 0 || this.cloudRandom == 1 || this.cloudRandom == 2 || this.cloudRandom == 3)
                     {
-                        // GamePadStateのDPad情報を代入。
-                        GamePadDPad dPad = this.gamePadState.DPad;
                         // 上移動がオンなら。
-                        if (dPad.Up == ButtonState.Pressed)
+                        if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                         {
                             // プレイヤー移動フラグをオン。
                             this.angleFlg = true;
@@ -150,11 +142,8 @@ namespace EldeNex
                     // ランダム値が。
                     if (this.cloudRandom == 0 || this.cloudRandom == 2)
                     {
-                        // GamePadStateのDPad情報を代入。
-                        GamePadDPad dPad = this.gamePadState.DPad;
-
                         // 上移動がオンなら。
-                        if (dPad.Up == ButtonState.Pressed)
+                        if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                         {
                             // プレイヤー移動フラグをオン。
                             this.angleFlg = true;
@@ -180,11 +169,8 @@ namespace EldeNex
                     // ランダム値が。
                     if (this.cloudRandom == 0 || this.cloudRandom == 3)
                     {
-                        // GamePadStateのDPad情報を代入。
-                        GamePadDPad dPad = this.gamePadState.DPad;
-
                         // 上移動がオンなら。
-                        if (dPad.Up == ButtonState.Pressed)
+                        if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                         {
                             // プレイヤー移動フラグをオン。
                             this.angleFlg = true;
@@ -210,11 +196,8 @@ namespace EldeNex
                     // ランダム値が。
                     if (this.cloudRandom == 0 || this.cloudRandom == 3)
                     {
-                        // GamePadStateのDPad情報を代入。
-                        GamePadDPad dPad = this.gamePadState.DPad;
-
                         // 上移動がオンなら。
-                        if (dPad.Up == ButtonState.Pressed)
+                        if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                         {
                             // プレイヤー移動フラグをオン。
                             this.angleFlg = true;
@@ -367,11 +350,8 @@ namespace EldeNex
                 // 見る角度が。
                 if (this.angle == 90 || this.angle == 180 || this.angle == 270)
                 {
-                    // GamePadStateのDPad情報を代入。
-                    GamePadDPad dPad = this.gamePadState.DPad;
-
                     // 上移動がオンなら。
-                    if (dPad.Up == ButtonState.Pressed)
+                    if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                     {
                         // cloudのレベルフラグをオン。
                         this.cloudLevelFlg01 = true;
@@ -384,11 +364,8 @@ namespace EldeNex
                 // 見る角度が。
                 if (this.angle == 90 || this.angle == 270)
                 {
-                    // GamePadStateのDPad情報を代入。
-                    GamePadDPad dPad = this.gamePadState.DPad;
-
                     // 上移動がオンなら。
-                    if (dPad.Up == ButtonState.Pressed)
+                    if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                     {
                         // cloudのレベルフラグをオン。
                         this.cloudLevelFlg02 = true;
@@ -401,11 +378,8 @@ namespace EldeNex
                 // 見る角度が。
                 if (this.angle == 180)
                 {
-                    // GamePadStateのDPad情報を代入。
-                    GamePadDPad dPad = this.gamePadState.DPad;
-
                     // 上移動がオンなら。
-                    if (dPad.Up == ButtonState.Pressed)
+                    if (this.gamePadState.DPad.Up == ButtonState.Pressed)
                     {
                         // cloudのレベルフラグをオン。
                         this.cloudLevelFlg03 = true;

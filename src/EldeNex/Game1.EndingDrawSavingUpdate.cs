@@ -33,18 +33,18 @@ namespace EldeNex
                 spriteBatch.Draw(treasure01, new Vector2(512, 369), fadePleaseColor);
                 if (treasureFlg01)
                 {
-                    spriteBatch.Draw(treasure02, new Vector2(384, 104), new Color(255, 255, 255, (int)(byte)treasureTime01));
+                    spriteBatch.Draw(treasure02, new Vector2(384, 104), new Color(255, 255, 255, (int)treasureTime01));
                 }
                 if (treasureFlg02)
                 {
-                    spriteBatch.Draw(treasure03, new Vector2(384, 104), new Color(255, 255, 255, (int)(byte)treasureTime02));
+                    spriteBatch.Draw(treasure03, new Vector2(384, 104), new Color(255, 255, 255, (int)treasureTime02));
                 }
                 if (treasureFlg03)
                 {
-                    spriteBatch.Draw(treasure04, new Vector2(384, 104), new Color(255, 255, 255, (int)(byte)treasureTime03));
+                    spriteBatch.Draw(treasure04, new Vector2(384, 104), new Color(255, 255, 255, (int)treasureTime03));
                 }
                 //背景
-                spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 200, 0, (int)(byte)fadeHelpTime));
+                spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 200, 0, (int)fadeHelpTime));
             }
             //1はエンディングのUG文章
             else if (endingState == 1)
@@ -143,18 +143,18 @@ namespace EldeNex
                 //魂
                 if (treasureTime01 <= 100 || (200 < treasureTime01 && treasureTime01 <= 300))
                 {
-                    spriteBatch.Draw(soul, new Rectangle(474, 104, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeStringTime / 2)));
+                    spriteBatch.Draw(soul, new Rectangle(474, 104, 200, 200), new Color(255, 255, 255, (int)(fadeStringTime / 2)));
                 }
                 else if (100 < treasureTime01 && treasureTime01 <= 200)
                 {
-                    spriteBatch.Draw(soul, new Rectangle(474, 105, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeStringTime / 2)));
+                    spriteBatch.Draw(soul, new Rectangle(474, 105, 200, 200), new Color(255, 255, 255, (int)(fadeStringTime / 2)));
                 }
                 else if (300 < treasureTime01 && treasureTime01 <= 400)
                 {
-                    spriteBatch.Draw(soul, new Rectangle(474, 103, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeStringTime / 2)));
+                    spriteBatch.Draw(soul, new Rectangle(474, 103, 200, 200), new Color(255, 255, 255, (int)(fadeStringTime / 2)));
                 }
                 //背景
-                spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 255, 255, (int)(byte)(treasureTime03)));
+                spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 255, 255, (int)treasureTime03));
                 //ありがと
                 spriteBatch.Draw(arigatou, new Vector2(140, 104), fadeHelpColor);
                 //さよなら

@@ -517,7 +517,7 @@ namespace EldeNex
                 
                 if (peroFlg03 || peroFlg04)
                 {
-                    spriteBatch.Draw(waitAMinute, new Rectangle(340,60,600,600), new Color(0, 100, 50, (int)(byte)fadePleaseTime));
+                    spriteBatch.Draw(waitAMinute, new Rectangle(340,60,600,600), new Color(0, 100, 50, (int)fadePleaseTime));
                 }
                 
                 if (peroFlg04 || peroFlg05)// エビルスのクソアメをゲット!!

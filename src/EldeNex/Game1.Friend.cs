@@ -315,14 +315,14 @@ namespace EldeNex {
                     spriteBatch.Draw(shakeHand01, new Vector2(0 + 384, 0 + 360), fadeInOutColor);
                 }
 
-                spriteBatch.Draw(baan, new Rectangle(0 + 150, 0 + 135, 980, 450), new Color(125, 125, 125, (int)(byte)fadeHelpTime));
+                spriteBatch.Draw(baan, new Rectangle(0 + 150, 0 + 135, 980, 450), new Color(125, 125, 125, (int)fadeHelpTime));
                 spriteBatch.DrawString(font, "「エビルス」", new Vector2(0 + 125, 0 + 70), fadeStringColor);
                 spriteBatch.DrawString(font, "まいどうっ!", new Vector2(0 + 125, 0 + 105), fadeStringColor);
 
                 if (feFlg03) {
                     spriteBatch.DrawString(font, "持って行きな", new Vector2(0 + 920, 0 + 105), fadePleaseColor);
                     spriteBatch.DrawString(font, "扉の外で", new Vector2(0 + 920, 0 + 205), fadePleaseColor);
-                    spriteBatch.DrawString(font, "黄ボタン", new Vector2(0 + 920, 0 + 255), new Color(255, 255, 0, (int)(byte)fadePleaseTime));
+                    spriteBatch.DrawString(font, "黄ボタン", new Vector2(0 + 920, 0 + 255), new Color(255, 255, 0, (int)fadePleaseTime));
                     spriteBatch.DrawString(font, "を押すと", new Vector2(0 + 1018, 0 + 255), fadePleaseColor);
                     spriteBatch.DrawString(font, "フラッシュするぜ", new Vector2(0 + 920, 0 + 305), fadePleaseColor);
                 }
@@ -392,13 +392,13 @@ namespace EldeNex {
             else if (friendState == 1) {
                 // 常時
                 if (friendTime01 <= 100 || (200 < friendTime01 && friendTime01 <= 300)) {
-                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 232), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 232), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                 }
                 else if (100 < friendTime01 && friendTime01 <= 200) {
-                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 233), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 233), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                 }
                 else if (300 < friendTime01 && friendTime01 <= 400) {
-                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 231), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                    spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 231), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                 }
 
                 spriteBatch.DrawString(font, "「ウッホ魂」", new Vector2(0 + 125, 0 + 70), fadeStringColor);

@@ -65,15 +65,15 @@ namespace EldeNex
                     {
                         if((hermitTime01 <= 100) || (200 < hermitTime01 && hermitTime01 <= 300))
                         {
-                            spriteBatch.Draw(soul, new Rectangle(384, 104, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                            spriteBatch.Draw(soul, new Rectangle(384, 104, 200, 200), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                         }
                         else if(100 < hermitTime01 && hermitTime01 <= 200)
                         {
-                            spriteBatch.Draw(soul, new Rectangle(384, 105, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                            spriteBatch.Draw(soul, new Rectangle(384, 105, 200, 200), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                         }
                         else if (300 < hermitTime01 && hermitTime01 <= 400)
                         {
-                            spriteBatch.Draw(soul, new Rectangle(384, 103, 200, 200), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                            spriteBatch.Draw(soul, new Rectangle(384, 103, 200, 200), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                         }
                         spriteBatch.DrawString(font, "「ウッホ魂」", new Vector2(920, 70), fadePleaseColor);
                     }
@@ -305,7 +305,7 @@ namespace EldeNex
                             spriteBatch.Draw(evilsBasic, new Vector2(384, 104), fadeInOutColor);
                             spriteBatch.Draw(evilsArmBasic, new Vector2(384, 360), fadeInOutColor);
                             EvilsTongueDraw(gameTime);
-                            spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(125, 125, 125, (int)(byte)fadeHelpTime));
+                            spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(125, 125, 125, (int)fadeHelpTime));
                             spriteBatch.DrawString(font, "「エビルス」", new Vector2(125, 70), fadeStringColor);
                             spriteBatch.DrawString(font, "まいどうっ!", new Vector2(125, 105), fadeStringColor);
                             spriteBatch.DrawString(font, "ブッちぎれ一っ!!", new Vector2(125, 155), fadeStringColor);
@@ -322,15 +322,15 @@ namespace EldeNex
                         {
                             if ((hermitTime01 <= 100) || (200 < hermitTime01 && hermitTime01 <= 300))
                             {
-                                spriteBatch.Draw(soul, new Vector2(512, 232), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                                spriteBatch.Draw(soul, new Vector2(512, 232), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                             }
                             else if (100 < hermitTime01 && hermitTime01 <= 200)
                             {
-                                spriteBatch.Draw(soul, new Vector2(512, 233), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                                spriteBatch.Draw(soul, new Vector2(512, 233), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                             }
                             else if (300 < hermitTime01 && hermitTime01 <= 400)
                             {
-                                spriteBatch.Draw(soul, new Vector2(512, 231), new Color(255, 255, 255, (int)(byte)(fadeInOutTime / 2)));
+                                spriteBatch.Draw(soul, new Vector2(512, 231), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));
                             }
                             spriteBatch.DrawString(font, "「ウッホ魂」", new Vector2(125, 70), fadeStringColor);
                             spriteBatch.DrawString(font, "とらわれるな...", new Vector2(125, 155), fadeStringColor);

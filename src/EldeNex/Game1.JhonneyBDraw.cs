@@ -125,7 +125,7 @@ namespace EldeNex
                         else if (300 < jcTime)
                         {
                             spriteBatch.Draw(jCCandy, new Vector2(384, 488), fadeInOutColor);
-                            spriteBatch.Draw(duun, new Vector2(384, 330), new Color(0, 255, 0, (int)(byte)fadeStringTime));
+                            spriteBatch.Draw(duun, new Vector2(384, 330), new Color(0, 255, 0, (int)fadeStringTime));
                         }
                     }
 
@@ -229,7 +229,7 @@ namespace EldeNex
 
                         if (jcLevelFlg06 == true)
                         {
-                            spriteBatch.Draw(amecyanAmecyan, new Vector2(350, 330), new Color(0, 255, 0, (int)(byte)fadeStringTime));
+                            spriteBatch.Draw(amecyanAmecyan, new Vector2(350, 330), new Color(0, 255, 0, (int)fadeStringTime));
                             spriteBatch.DrawString(font, "「キャンディ一」", new Vector2(125, 70), fadeStringColor);
                             spriteBatch.DrawString(font, "ヤッホ一!", new Vector2(125, 105), fadeStringColor);
                             spriteBatch.DrawString(font, "...", new Vector2(125, 205), fadeStringColor);
@@ -270,7 +270,7 @@ namespace EldeNex
 
                         if (jcLevelFlg06 == true)
                         {
-                            spriteBatch.Draw(amecyanPlease, new Vector2(350, 330), new Color(0, 255, 0, (int)(byte)fadeStringTime));
+                            spriteBatch.Draw(amecyanPlease, new Vector2(350, 330), new Color(0, 255, 0, (int)fadeStringTime));
                             spriteBatch.DrawString(font, "「キャンディ一」", new Vector2(125, 70), fadeStringColor);
                             spriteBatch.DrawString(font, "ヤッホ一", new Vector2(125, 105), fadeStringColor);
                             spriteBatch.DrawString(font, "アメチャン", new Vector2(125, 205), fadeStringColor);
@@ -340,7 +340,7 @@ namespace EldeNex
                         {
                             if (160 < jBTime && jBAxFlg03 == false)
                             {
-                                spriteBatch.Draw(killYou, new Vector2(350, 330), new Color(255, 50, 0, (int)(byte)fadePleaseTime));
+                                spriteBatch.Draw(killYou, new Vector2(350, 330), new Color(255, 50, 0, (int)fadePleaseTime));
                             }
 
                             spriteBatch.DrawString(font, "「キャンディ一」", new Vector2(125, 70), fadeStringColor);
@@ -369,7 +369,7 @@ namespace EldeNex
                         {
                             if (jBAxFlg03 == false)
                             {
-                                spriteBatch.Draw(duun, new Vector2(384, 330), new Color(0, 255, 0, (int)(byte)fadePleaseTime));
+                                spriteBatch.Draw(duun, new Vector2(384, 330), new Color(0, 255, 0, (int)fadePleaseTime));
                             }
 
                             spriteBatch.Draw(jCCandy02, new Vector2(384, 488), fadeInOutColor);

@@ -25,7 +25,7 @@ namespace EldeNex {
                         spriteBatch.Draw(jrBasic, new Vector2(384, 104), fadeInOutColor);
                         spriteBatch.Draw(jrArm01, new Vector2(384, 360), fadeInOutColor);
                         if (totalLevel == 39) {
-                            spriteBatch.Draw(sunGlasses01, new Vector2(448, 232), new Color(0, 0, 255, (int)(byte)fadeInOutTime));
+                            spriteBatch.Draw(sunGlasses01, new Vector2(448, 232), new Color(0, 0, 255, (int)fadeInOutTime));
                         } else {
                             spriteBatch.Draw(sunGlasses01, new Vector2(448, 232), fadeInOutColor);
                         }

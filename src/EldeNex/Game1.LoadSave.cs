@@ -24,8 +24,7 @@
                 #region file io
                 void LoadingUpdate()
             {
-                    GamePadButtons gamePadButtons = gamePadState.Buttons;
-                    if (gamePadButtons.Y == ButtonState.Pressed && prevGamePade.Buttons.Y == ButtonState.Released)
+                    if (gamePadState.Buttons.Y == ButtonState.Pressed && prevGamePade.Buttons.Y == ButtonState.Released)
                     {
                         gameState = State.Opening;
                         dataStatus = "";

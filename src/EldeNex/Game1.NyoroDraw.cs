@@ -21,7 +21,7 @@ namespace EldeNex {
                 }
                 NyoroTongueTailDraw(gameTime);
                 if (nyoroLevelFlg02 == false && nyoroLevelFlg03 == false && nyoroLevelFlg04 == false) {
-                    spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 0, 0,(int)(byte)fadeHelpTime));
+                    spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 0, 0,(int)fadeHelpTime));
                 }
                 NyoroAttackDraw(gameTime);
                 if (totalLevel == 1 || totalLevel == 2 || totalLevel == 3 || totalLevel == 4 || totalLevel == 5 || totalLevel == 6) {
@@ -205,7 +205,7 @@ namespace EldeNex {
                         spriteBatch.Draw(kiwameBiri, new Vector2(768, 360), fadeInOutColor);
                     }
                     if (nyoroLevelFlg02 == false && nyoroLevelFlg07 == false && nyoroLevelFlg08 == false && nyoroLevelFlg09 == false) {
-                        spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 0, 0, (int)(byte)fadeHelpTime));
+                        spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 0, 0, (int)fadeHelpTime));
                     }
                     if (nyoroLevelFlg07 == true || nyoroLevelFlg08 == true) {
                         spriteBatch.DrawString(font, "「ニョロ」", new Vector2(125, 70), fadeStringColor);
@@ -259,8 +259,8 @@ namespace EldeNex {
                             if (atataFlg == false) {
                                 spriteBatch.Draw(atata, new Vector2(576, 424), fadeInOutColor);
                             }
-                            spriteBatch.Draw(bowD05, new Vector2(384, 104), new Color(255, 255, 255, (int)(byte)dokkanFadeOutTime));
-                            spriteBatch.Draw(dokkanString, new Rectangle(290, 10, 700, 700), new Color(255, 255, 255, (int)(byte)dokkanFadeOutTime));
+                            spriteBatch.Draw(bowD05, new Vector2(384, 104), new Color(255, 255, 255, dokkanFadeOutTime));
+                            spriteBatch.Draw(dokkanString, new Rectangle(290, 10, 700, 700), new Color(255, 255, 255, dokkanFadeOutTime));
                         }
                     }
                     if (atataFlg == true && bowTime01 == 1400) {
@@ -315,19 +315,19 @@ namespace EldeNex {
                         if (tongueTeilFlg == false) {
                             NyoroTongueTailDraw(gameTime);
                         }
-                        spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(0, 0, 120, (int)(byte)fadeHelpTime));
+                        spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(0, 0, 120, (int)fadeHelpTime));
                     }
                     if (12500 < bowTime01) {
-                        spriteBatch.Draw(hidebu01, new Vector2(384, 104), new Color(255, 255, 255, (int)(byte)hidebuTime01));
-                        spriteBatch.Draw(hi, new Rectangle(284, 104, 356, 612), new Color(255, 255, 255, (int)(byte)hidebuTime01));
+                        spriteBatch.Draw(hidebu01, new Vector2(384, 104), new Color(255, 255, 255, hidebuTime01));
+                        spriteBatch.Draw(hi, new Rectangle(284, 104, 356, 612), new Color(255, 255, 255, hidebuTime01));
                     }
                     if (14000 < bowTime01) {
-                        spriteBatch.Draw(hidebu02, new Vector2(512, 104), new Color(255, 255, 255, (int)(byte)hidebuTime02));
-                        spriteBatch.Draw(de, new Rectangle(640, 4, 356, 612), new Color(255, 255, 255, (int)(byte)hidebuTime02));
+                        spriteBatch.Draw(hidebu02, new Vector2(512, 104), new Color(255, 255, 255, hidebuTime02));
+                        spriteBatch.Draw(de, new Rectangle(640, 4, 356, 612), new Color(255, 255, 255, hidebuTime02));
                     }
                     if (15500 < bowTime01) {
-                        spriteBatch.Draw(hidebu03, new Vector2(512, 232), new Color(255, 255, 255, (int)(byte)hidebuTime03));
-                        spriteBatch.Draw(bu, new Rectangle(384, 360, 612, 356), new Color(255, 255, 255, (int)(byte)hidebuTime03));
+                        spriteBatch.Draw(hidebu03, new Vector2(512, 232), new Color(255, 255, 255, hidebuTime03));
+                        spriteBatch.Draw(bu, new Rectangle(384, 360, 612, 356), new Color(255, 255, 255, hidebuTime03));
                     }
                     if (17000 < bowTime01) {
                         spriteBatch.Draw(boom, new Rectangle((640 - boomTime), (360 - boomTime), (boomTime * 2), (boomTime * 2)), Color.White);
@@ -354,9 +354,9 @@ namespace EldeNex {
                 spriteBatch.Draw(jCBasic, new Vector2(450, 360), fadeInOutColor);
                 if (bowTime01 > 100) {
                     spriteBatch.Draw(jCPeropero, new Vector2(450, 360), fadeInOutColor);
-                    spriteBatch.Draw(duun, new Vector2(450, 330), new Color(0, 255, 0, (int)(byte)fadeInOutTime));
+                    spriteBatch.Draw(duun, new Vector2(450, 330), new Color(0, 255, 0, (int)fadeInOutTime));
                 }
-                spriteBatch.Draw(baan, new Rectangle(150, 185, 980, 450), new Color(170, 255, 50, (int)(byte)fadeHelpTime));
+                spriteBatch.Draw(baan, new Rectangle(150, 185, 980, 450), new Color(170, 255, 50, (int)fadeHelpTime));
                 spriteBatch.DrawString(font, "「キャンディ一」", new Vector2(125, 70), fadeStringColor);
                 spriteBatch.DrawString(font, "ヤッホ一", new Vector2(125, 105), fadeStringColor);
                 spriteBatch.DrawString(font, "私は", new Vector2(125, 155), fadeStringColor);

@@ -358,7 +358,7 @@ namespace EldeNex
                         {
                             if (sainanTime02 < 255)
                             {
-                                spriteBatch.Draw(yabaiyo01, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, (int)(byte)sainanTime02));
+                                spriteBatch.Draw(yabaiyo01, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, sainanTime02));
                             }
                             else if (sainanTime02 == 255)
                             {
@@ -373,7 +373,7 @@ namespace EldeNex
                         {
                             if (sainanTime03 < 255)
                             {
-                                spriteBatch.Draw(yabaiyo02, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, (int)(byte)sainanTime03));
+                                spriteBatch.Draw(yabaiyo02, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, sainanTime03));
                             }
                             else if (sainanTime03 == 255)
                             {
@@ -384,8 +384,8 @@ namespace EldeNex
                     if (sainanLevelFlg17 == true &&
                         sainanLevelFlg18 == false)
                     {
-                        spriteBatch.Draw(yabaiyo03, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, (int)(byte)sainanTime04));
-                        spriteBatch.Draw(yabaiyoYabaiyo, new Vector2(64f * 6, 64f * 1 + 40f), new Color(255, 0, 255, (int)(byte)sainanTime05));
+                        spriteBatch.Draw(yabaiyo03, new Vector2(64f * 9, 64f * 1 + 40f), new Color(255, 255, 255, sainanTime04));
+                        spriteBatch.Draw(yabaiyoYabaiyo, new Vector2(64f * 6, 64f * 1 + 40f), new Color(255, 0, 255, sainanTime05));
                     }
 
                     if (sainanTime01 >= 800)
@@ -433,7 +433,7 @@ namespace EldeNex
                     {
                         if (0 < sainanTime06 && sainanTime06 <= 255 && sainanLevelFlg14 == false)
                         {
-                            spriteBatch.DrawString(font, "ぬぅ一んっ!", new Vector2(920f, 555f), new Color(255, 255, 255, (int)(byte)sainanTime06));
+                            spriteBatch.DrawString(font, "ぬぅ一んっ!", new Vector2(920f, 555f), new Color(255, 255, 255, sainanTime06));
                         }
                         else if (sainanTime06 == 255 && sainanLevelFlg14 == true)
                         {

@@ -108,7 +108,7 @@ namespace EldeNex
                             // 矢印ポジション y 座標
                             this.arrowPosY = 616;
                             // ステージ01 時間
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 0.8秒経ったら実行される
                             if (sainanTime01 >= 800)
                             {
@@ -139,7 +139,7 @@ namespace EldeNex
                             if (fadeStringTime == 0.0f)
                             {
                                 // ステージ01 時間 ON
-                                sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                                sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                                 // 2秒経ったら実行される
                                 if (sainanTime01 >= 2000)
                                 {
@@ -164,7 +164,7 @@ namespace EldeNex
                         else if (sainanLevelFlg04 && !sainanLevelFlg05)
                         {
                             // ステージ01 時間 ON
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 2.5秒経ったら実行される
                             if (sainanTime01 >= 2500)
                             {
@@ -194,7 +194,7 @@ namespace EldeNex
                         else if (sainanLevelFlg05 && !sainanLevelFlg06)
                         {
                             // ステージ01 時間 ON
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 3.4秒経ったら実行される
                             if (sainanTime01 >= 3400)
                             {
@@ -235,7 +235,7 @@ namespace EldeNex
                         else if (sainanLevelFlg06 && !sainanLevelFlg07)
                         {
                             // ステージ01 時間 ON
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 3.7秒経ったら実行される
                             if (sainanTime01 >= 3700)
                             {
@@ -263,7 +263,7 @@ namespace EldeNex
                         else if (sainanLevelFlg07 && !sainanLevelFlg08)
                         {
                             // ステージ01 時間 ON
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 文章 点滅 フラグ ON
                             flashFlg = true;
                             // 4.1秒経ったら実行される
@@ -421,7 +421,7 @@ namespace EldeNex
                         if (sainanLevelFlg12)
                         {
                             // ステージ12 時間
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 0.2秒経ったら実行される
                             if (sainanTime01 >= 200)
                             {
@@ -508,7 +508,7 @@ namespace EldeNex
                         {
 
                             // ステージ13 時間
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 0.8秒経ったら実行される
                             if (sainanTime01 >= 800)
                             {
@@ -584,7 +584,7 @@ namespace EldeNex
                         else if (sainanLevelFlg16 && !sainanLevelFlg17)
                         {
                             // ステージ16 時間
-                            sainanTime01 += (int)gameTime.ElapsedGameTime.Milliseconds;
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 1秒経ったら実行される
                             if (sainanTime01 >= 1000)
                             {

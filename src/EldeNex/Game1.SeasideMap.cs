@@ -45,7 +45,7 @@ namespace EldeNex
                     if (angleLeftFlg)
                     {
                         //回転角度に(ゲーム時間の経過ミリ秒) * 0.075を足す
-                        angle += (float)(gameTime.ElapsedGameTime.Milliseconds * 0.075f);
+                        angle += gameTime.ElapsedGameTime.Milliseconds * 0.075f;
                         //もし回転角度が回転角度古いと同じかそれ以上だったら
                         if (angle >= angleOld)
                         {
@@ -77,7 +77,7 @@ namespace EldeNex
                     if (angleRightFlg)
                     {
                         //回転角度から(ゲーム時間の経過ミリ秒) * 0.075を引く
-                        angle -= (float)(gameTime.ElapsedGameTime.Milliseconds * 0.075f);
+                        angle -= gameTime.ElapsedGameTime.Milliseconds * 0.075f;
                         //もし回転角度が回転角度古い以下だったら
                         if (angle <= angleOld)
                         {

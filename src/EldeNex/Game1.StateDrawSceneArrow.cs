@@ -130,7 +130,7 @@ namespace EldeNex
                         effect.View = viewMatrix;
                     }
 
-                    effect.Projection = Matrix.CreatePerspectiveFieldOfView(MathHelper.ToRadians(45.0f), (float)GraphicsDevice.Viewport.Width / (float)GraphicsDevice.Viewport.Height, 0.01f, 100.0f);
+                    effect.Projection = Matrix.CreatePerspectiveFieldOfView(MathHelper.ToRadians(45.0f), (float)GraphicsDevice.Viewport.Width / GraphicsDevice.Viewport.Height, 0.01f, 100.0f);
                 }
 
                 mesh.Draw();    //描画
@@ -205,15 +205,15 @@ namespace EldeNex
             if (30 <= totalLevel && totalLevel <= 38 && gameState == State.Nyoro)
             {
                 spriteBatch.DrawString(font, "方向パッドで矢印を移動し選択　狙う", new Vector2(435, 70), fadeInOutColor);
-                spriteBatch.DrawString(font, "緑ボタン", new Vector2(507, 615),new Color(0,255,0,(int)(byte)fadeInOutTime));
+                spriteBatch.DrawString(font, "緑ボタン", new Vector2(507, 615),new Color(0,255,0,(int)fadeInOutTime));
                 spriteBatch.DrawString(font, "で調べる　撃つ", new Vector2(605, 615), fadeInOutColor);
             }
             else
             {
                 spriteBatch.DrawString(font, "方向パッドで矢印を移動し選択", new Vector2(460, 70), fadeInOutColor);
-                spriteBatch.DrawString(font, "緑ボタン", new Vector2(384, 615), new Color(0, 255, 0, (int)(byte)fadeInOutTime));
+                spriteBatch.DrawString(font, "緑ボタン", new Vector2(384, 615), new Color(0, 255, 0, (int)fadeInOutTime));
                 spriteBatch.DrawString(font, "で話す　調べる", new Vector2(482, 615), fadeInOutColor);
-                spriteBatch.DrawString(font, "赤ボタン", new Vector2(720, 615), new Color(255, 100, 0, (int)(byte)fadeInOutTime));
+                spriteBatch.DrawString(font, "赤ボタン", new Vector2(720, 615), new Color(255, 100, 0, (int)fadeInOutTime));
                 spriteBatch.DrawString(font, "で出る", new Vector2(818, 615), fadeInOutColor);
             }
         }

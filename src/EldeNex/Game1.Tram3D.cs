@@ -54,8 +54,8 @@ namespace EldeNex
             {
                 tramCueFlg = false;
                 fadeInOutFlg = false;
-                position.Z += (float)(gameTime.ElapsedGameTime.Milliseconds * tramSpeed);
-                fogSpeed -= (float)(gameTime.ElapsedGameTime.Milliseconds * tramSpeed / 10);
+                position.Z += gameTime.ElapsedGameTime.Milliseconds * tramSpeed;
+                fogSpeed -= gameTime.ElapsedGameTime.Milliseconds * tramSpeed / 10;
                 if (position.Z >= 100)
                 {
                     position.Z = 100;
@@ -81,7 +81,7 @@ namespace EldeNex
                 {
                     tramCueFlg = false;
                     fadeInOutFlg = false;
-                    position.Z += (float)(gameTime.ElapsedGameTime.Milliseconds * tramSpeed);
+                    position.Z += gameTime.ElapsedGameTime.Milliseconds * tramSpeed;
 
                     if (position.Z >= 7)
                     {
@@ -152,7 +152,7 @@ namespace EldeNex
                 if (tramLeftFlg == true)
                 {
                     onlyPushFlg = true;
-                    position.X += (float)(gameTime.ElapsedGameTime.Milliseconds * (tramSpeed / 2));
+                    position.X += gameTime.ElapsedGameTime.Milliseconds * (tramSpeed / 2);
                     if (position.X >= 1)
                     {
                         position.X = 1;
@@ -168,7 +168,7 @@ namespace EldeNex
                 else if (tramRightFlg == true)
                 {
                     onlyPushFlg = true;
-                    position.X -= (float)(gameTime.ElapsedGameTime.Milliseconds * (tramSpeed / 2));
+                    position.X -= gameTime.ElapsedGameTime.Milliseconds * (tramSpeed / 2);
                     if (position.X <= -1)
                     {
                         position.X = -1;

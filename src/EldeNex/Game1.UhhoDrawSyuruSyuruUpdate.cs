@@ -151,13 +151,13 @@ namespace EldeNex {
                     }
                     if(uhhoTime01 <= 100 || (200 < uhhoTime01 && uhhoTime01 <= 300)) {                     //uhhoTime01が100以下 || 200を超え&&uhhoTime01が300以下時
                         spriteBatch.Draw(soul, new Vector2(535, 162), new Color(255, 255, 255,             //描画。
-                                                (int)(byte)(fadeHelpTime / 2)));
+                                                (int)(fadeHelpTime / 2)));
                     } else if(100 < uhhoTime01 && uhhoTime01 <= 200) {                                     //uhhoTime01が100を超え&&uhhoTime01が200以下時
                         spriteBatch.Draw(soul, new Vector2(535, 161), new Color(255, 255, 255,             //描画。
-                                             (int)(byte)(fadeHelpTime / 2)));
+                                             (int)(fadeHelpTime / 2)));
                     } else if(300 < uhhoTime01 && uhhoTime01 <= 400) {                                     //uhhoTime01が300を超え&&uhhoTime01が400以下時
                         spriteBatch.Draw(soul, new Vector2(535, 163), new Color(255, 255, 255,             //描画。
-                                             (int)(byte)(fadeHelpTime / 2)));
+                                             (int)(fadeHelpTime / 2)));
                     }
                     spriteBatch.DrawString(font, "「ウッホ魂」", new Vector2(125, 70), fadeStringColor);       //描画。
                     if(totalLevel == 34) {                                                                 //ステージが34時

@@ -62,7 +62,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (fadeInOutTime < 255.0f) {
                     //フェードインさせろ
-                    fadeInOutColor = new Color(255, 255, 255, (int)(byte)fadeInOutTime);
+                    fadeInOutColor = new Color(255, 255, 255, (int)fadeInOutTime);
                 } else { //255以上だったら真っ白
                     fadeInOutTime = 255.0f;
                 }
@@ -71,7 +71,7 @@ namespace EldeNex {
                 //0より大きかったら
                 if (fadeInOutTime > 0.0f) {
                     //透明になるまでフェードアウトさせろ
-                    fadeInOutColor = new Color(255, 255, 255, (int)(byte)fadeInOutTime);
+                    fadeInOutColor = new Color(255, 255, 255, (int)fadeInOutTime);
                 } else {//0以下だったら真っ黒
                     fadeInOutTime = 0.0f;
                 }
@@ -82,7 +82,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (fadeStringTime < 255.0f) {
                     //フェードインさせろ
-                    fadeStringColor = new Color(255, 255, 255, (int)(byte)fadeStringTime);
+                    fadeStringColor = new Color(255, 255, 255, (int)fadeStringTime);
                 } else {//255以上だったら真っ白
                     fadeStringTime = 255.0f;
                 }
@@ -91,7 +91,7 @@ namespace EldeNex {
                 //0より大きかったら
                 if (fadeStringTime > 0.0f) {
                     //透明になるまでフェードアウトさせろ
-                    fadeStringColor = new Color(255, 255, 255, (int)(byte)fadeStringTime);
+                    fadeStringColor = new Color(255, 255, 255, (int)fadeStringTime);
                 } else {//0以下だったら真っ黒
                     fadeStringTime = 0.0f;
                 }
@@ -102,7 +102,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (fadeHelpTime < 255.0f) {
                     //フェードインさせろ
-                    fadeHelpColor = new Color(255, 255, 255, (int)(byte)fadeHelpTime);
+                    fadeHelpColor = new Color(255, 255, 255, (int)fadeHelpTime);
                 } else {//255以上だったら真っ白
                     fadeHelpTime = 255.0f;
                 }
@@ -111,7 +111,7 @@ namespace EldeNex {
                 //0より大きかったら
                 if (fadeHelpTime > 0.0f) {
                     //透明になるまでフェードアウトさせろ
-                    fadeHelpColor = new Color(255, 255, 255, (int)(byte)fadeHelpTime);
+                    fadeHelpColor = new Color(255, 255, 255, (int)fadeHelpTime);
                 } else {//0以下だったら真っ黒
                     fadeHelpTime = 0.0f;
                 }
@@ -123,7 +123,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (fadePleaseTime < 255.0f) {
                     //フェードインさせろ
-                    fadePleaseColor = new Color(255, 255, 255, (int)(byte)fadePleaseTime);
+                    fadePleaseColor = new Color(255, 255, 255, (int)fadePleaseTime);
                 } else {//255以上だったら真っ白
                     fadePleaseTime = 255.0f;
                 }
@@ -132,7 +132,7 @@ namespace EldeNex {
                 //0より大きかったら
                 if (fadePleaseTime > 0.0f) {
                     //透明になるまでフェードアウトさせろ
-                    fadePleaseColor = new Color(255, 255, 255, (int)(byte)fadePleaseTime);
+                    fadePleaseColor = new Color(255, 255, 255, (int)fadePleaseTime);
                 } else {//0以下だったら真っ黒
                     fadePleaseTime = 0.0f;
                 }
@@ -325,7 +325,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (tegamiFadeInTime01 < 255.0f) {
                     //フェードインさせろ
-                    tegamiFadeInColor01 = new Color(255, 255, 255, (int)(byte)tegamiFadeInTime01);
+                    tegamiFadeInColor01 = new Color(255, 255, 255, (int)tegamiFadeInTime01);
                 } else {//255以上だったら真っ白
                     tegamiFadeInTime01 = 255.0f;
                 }
@@ -336,7 +336,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (tegamiFadeInTime02 < 255.0f) {
                     //フェードインさせろ
-                    tegamiFadeInColor02 = new Color(255, 255, 255, (int)(byte)tegamiFadeInTime02);
+                    tegamiFadeInColor02 = new Color(255, 255, 255, (int)tegamiFadeInTime02);
                 } else {//255以上だったら真っ白
                     tegamiFadeInTime02 = 255.0f;
                 }
@@ -347,7 +347,7 @@ namespace EldeNex {
                 //255より小さかったら
                 if (tegamiFadeInTime03 < 255.0f) {
                     //フェードインさせろ
-                    tegamiFadeInColor03 = new Color(255, 255, 255, (int)(byte)tegamiFadeInTime03);
+                    tegamiFadeInColor03 = new Color(255, 255, 255, (int)tegamiFadeInTime03);
                 } else {//255以上だったら真っ白
                     tegamiFadeInTime03 = 255.0f;
                 }
