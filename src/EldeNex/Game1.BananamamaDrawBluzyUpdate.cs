@@ -310,9 +310,9 @@ namespace EldeNex
                     if (totalLevel <= 38)
                     {
                         Random rnd = new Random();
-                        int i = rnd.Next(2);
+                        int random = rnd.Next(2);
 
-                        if (i == 0)
+                        if (random == 0)
                         {
                             gameState = State.SyuruSyuru;
 

@@ -10,23 +10,23 @@ namespace EldeNex
     {
         private void EvilsTongueDraw(GameTime gameTime)//更新
         {
-            int a = 0;
-            int b = 0;
+            int tongueY = 0;
+            int tongueX = 0;
 
             if (gameState == State.Evils || gameState == State.SyuruSyuru || gameState == State.Hermit)
             {
-                a = 264;
-                b = 672;
+                tongueY = 264;
+                tongueX = 672;
             }
             else if (gameState == State.Nyoro)
             {
-                a = 240;
-                b = 676;
+                tongueY = 240;
+                tongueX = 676;
             }
             else if (gameState == State.Friend || gameState == State.Ending)
             {
-                a = 240;
-                b = 739;
+                tongueY = 240;
+                tongueX = 739;
             }
 
             evilsTongueTime += gameTime.ElapsedGameTime.Milliseconds;
@@ -47,7 +47,7 @@ namespace EldeNex
                 ((36000 < evilsTongueTime && evilsTongueTime <= 36100) || (36400 < evilsTongueTime && evilsTongueTime <= 36500)) ||
                 ((40000 < evilsTongueTime && evilsTongueTime <= 40100) || (40400 < evilsTongueTime && evilsTongueTime <= 40500)))
             {
-                spriteBatch.Draw(evilsTongue01, new Vector2(b, a), fadeInOutColor);
+                spriteBatch.Draw(evilsTongue01, new Vector2(tongueX, tongueY), fadeInOutColor);
             }
             else if ((4100 < evilsTongueTime && evilsTongueTime <= 4400) ||
                      (8100 < evilsTongueTime && evilsTongueTime <= 8400) ||
@@ -60,7 +60,7 @@ namespace EldeNex
                      (36100 < evilsTongueTime && evilsTongueTime <= 36400) ||
                      (40100 < evilsTongueTime && evilsTongueTime <= 40400))
             {
-                spriteBatch.Draw(evilsTongue02, new Vector2(b, a), fadeInOutColor);
+                spriteBatch.Draw(evilsTongue02, new Vector2(tongueX, tongueY), fadeInOutColor);
             }
         }
 
@@ -95,9 +95,9 @@ namespace EldeNex
                     if (totalLevel <= 38)
                     {
                         Random rnd = new Random();
-                        int a = rnd.Next(6);
+                        int random = rnd.Next(6);
 
-                        if (a == 0)
+                        if (random == 0)
                         {
                             gameState = State.SyuruSyuru;
                             bmReSyuruFlg = true;

@@ -414,7 +414,7 @@ namespace EldeNex
             {
                 angle = 0.0f;
                 angleOld = 0;
-                changeEvlseFlg = false;
+                changeEvilsFlg = false;
                 evilsTime01 = 0;
                 if (evilsState == 0)
                 {

@@ -258,7 +258,7 @@ namespace EldeNex {
         private Texture2D hazimari;
 
         //道
-        private Texture2D dodod;
+        private Texture2D dododo;
         //海賊レベル
         private Texture2D kaizokuBack;
         private Texture2D kaizokuBasic;
@@ -470,7 +470,7 @@ namespace EldeNex {
         private Texture2D chira;
 
         //大蛇チョチョリコ・ウトウ
-        private Texture2D dokkakn;
+        private Texture2D dokkan;
 
         //シュールレベル
         private Texture2D graveBasic;
@@ -500,7 +500,7 @@ namespace EldeNex {
         private Texture2D nyoroFace04;
         private Texture2D nyoroFace05;
         private Texture2D nyoroFace06;
-        private Texture2D nyorofaceBasic;
+        private Texture2D nyoroFaceBasic;
         private Texture2D nyoroRed;
         private Texture2D nyoroTail01;
         private Texture2D nyoroTail02;
@@ -718,7 +718,7 @@ namespace EldeNex {
         private bool upStringFlg;
         private bool changeSaveFlg;
         private bool changeBluzyFlg;
-        private bool changeEvlseFlg;
+        private bool changeEvilsFlg;
         private bool changeJrFlg;
         private bool changeJhonneyBFlg;
         private bool changeNyoroFlg;

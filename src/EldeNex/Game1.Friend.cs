@@ -178,17 +178,17 @@ namespace EldeNex {
             if (gameState == State.Underground) {
                 // かどの方向を　ランダム
                 var random = new Random();
-                var randomMax = random.Next(4);
-                if (randomMax == 0) {
+                var randomNum = random.Next(4);
+                if (randomNum == 0) {
                     angleRandom = 0;
                 }
-                else if (randomMax == 1) {
+                else if (randomNum == 1) {
                     angleRandom = 90;
                 }
-                else if (randomMax == 2) {
+                else if (randomNum == 2) {
                     angleRandom = 180;
                 }
-                else if (randomMax == 3) {
+                else if (randomNum == 3) {
                     angleRandom = 270;
                 }
 

@@ -41,7 +41,7 @@ namespace EldeNex
 			title02 = Content.Load<Texture2D>("Opening/title02");
 			baan = Content.Load<Texture2D>("Opening/baan");
 			hazimari = Content.Load<Texture2D>("Opening/hazimari");
-			dodod = Content.Load<Texture2D>("Opening/dododo");
+			dododo = Content.Load<Texture2D>("Opening/dododo");
 			kaizokuBack = Content.Load<Texture2D>("Opening/kaizokuBack");
 			kaizokuBasic = Content.Load<Texture2D>("Opening/kaizokuBasic");
 			kaizokuPier = Content.Load<Texture2D>("Opening/kaizokuPier");
@@ -236,7 +236,7 @@ namespace EldeNex
 			uhhoFace02 = Content.Load<Texture2D>("Uhho/uhhoFace02");
 			uhhoArmShadow = Content.Load<Texture2D>("Uhho/uhhoArmShadow");
 			chira = Content.Load<Texture2D>("Uhho/chira");
-			dokkakn = Content.Load<Texture2D>("Uhho/dokkan");
+			dokkan = Content.Load<Texture2D>("Uhho/dokkan");
 			graveBasic = Content.Load<Texture2D>("Uhho/graveBasic");
 			graveRunString = Content.Load<Texture2D>("Uhho/graveRunString");
 			graveSleepString = Content.Load<Texture2D>("Uhho/graveSleepString");
@@ -266,7 +266,7 @@ namespace EldeNex
 			nyoroFace04 = Content.Load<Texture2D>("Nyoro/nyoroFace04");
 			nyoroFace05 = Content.Load<Texture2D>("Nyoro/nyoroFace05");
 			nyoroFace06 = Content.Load<Texture2D>("Nyoro/nyoroFace06");
-			nyorofaceBasic = Content.Load<Texture2D>("Nyoro/nyoroFaceBasic");
+			nyoroFaceBasic = Content.Load<Texture2D>("Nyoro/nyoroFaceBasic");
 			nyoroRed = Content.Load<Texture2D>("Nyoro/nyoroRed");
 			nyoroTail01 = Content.Load<Texture2D>("Nyoro/nyoroTail01");
 			nyoroTail02 = Content.Load<Texture2D>("Nyoro/nyoroTail02");

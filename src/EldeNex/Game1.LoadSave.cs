@@ -958,7 +958,7 @@
                 }
                 #endregion
                 #region renderTarget
-                void RenderTORenderTarget01(Color color)
+                void RenderToRenderTarget01(Color color)
                 {
 
                     // レンダリングターゲットをテクスチャを変更する

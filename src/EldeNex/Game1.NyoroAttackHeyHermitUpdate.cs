@@ -46,7 +46,7 @@ namespace EldeNex
 				}
 				if ( this.attackTime <= 100 )
 				{
-					this.spriteBatch.Draw( this.nyorofaceBasic, new Vector2( 512f, 104f ), Color.White );
+					this.spriteBatch.Draw( this.nyoroFaceBasic, new Vector2( 512f, 104f ), Color.White );
 				}
 				else if ( 100 < this.attackTime && this.attackTime <= 200 )
                 {

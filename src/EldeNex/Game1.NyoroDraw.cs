@@ -17,7 +17,7 @@ namespace EldeNex {
                 spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);
                 spriteBatch.Draw(nyoroBasic, new Vector2(384, 360), fadeInOutColor);
                 if (attackFlg == false) {
-                    spriteBatch.Draw(nyorofaceBasic, new Vector2(512, 104), fadeInOutColor);
+                    spriteBatch.Draw(nyoroFaceBasic, new Vector2(512, 104), fadeInOutColor);
                 }
                 NyoroTongueTailDraw(gameTime);
                 if (nyoroLevelFlg02 == false && nyoroLevelFlg03 == false && nyoroLevelFlg04 == false) {
@@ -196,7 +196,7 @@ namespace EldeNex {
                         spriteBatch.Draw(bowDBasic, new Vector2(576, 552), fadeInOutColor);
                     }
                     if (attackFlg == false || bowTime01 < 1400) {
-                        spriteBatch.Draw(nyorofaceBasic, new Vector2(512, 104), fadeInOutColor);
+                        spriteBatch.Draw(nyoroFaceBasic, new Vector2(512, 104), fadeInOutColor);
                     }
                     if (tongueTeilFlg == false && bowTime01 < 8200) {
                         NyoroTongueTailDraw(gameTime);
@@ -227,7 +227,7 @@ namespace EldeNex {
                     }
                     if ((800 < bowTime01 && bowTime01 <= 850) || (900 < bowTime01 && bowTime01 <= 950)) {
                         spriteBatch.Draw(nyoroBasic, new Vector2(385, 360), fadeInOutColor);
-                        spriteBatch.Draw(nyorofaceBasic, new Vector2(513, 104), fadeInOutColor);
+                        spriteBatch.Draw(nyoroFaceBasic, new Vector2(513, 104), fadeInOutColor);
                     }
                     if (totalLevel == 38 && bowTime01 < 1200) {
                         spriteBatch.Draw(kiwameDokkan, new Vector2(576, 360), fadeInOutColor);
@@ -300,7 +300,7 @@ namespace EldeNex {
                         spriteBatch.Draw(nyoroBasic, new Vector2(384, 360), new Color(255, 255, 255, (int)(byte)nyoroTime01));
                     }
                     if (8200 <= bowTime01 && bowTime01 <= 12100) {
-                        spriteBatch.Draw(nyorofaceBasic, new Vector2(512, 104), new Color(255, 255, 255,(int)(byte)nyoroTime01));
+                        spriteBatch.Draw(nyoroFaceBasic, new Vector2(512, 104), new Color(255, 255, 255,(int)(byte)nyoroTime01));
                     } else if (12100 < bowTime01 && bowTime01 <= 12200) {
                         spriteBatch.Draw(nyoroFace01, new Vector2(512, 104), Color.White);
                     } else if (12200 < bowTime01 && bowTime01 <= 12300) {
@@ -378,7 +378,7 @@ namespace EldeNex {
             if (flashFlg == false) {
                 FlashString(gameTime);
             }
-            if (nyoroArrorFlg01 == false) {
+            if (nyoroArrowFlg01 == false) {
                 ArrowStringDraw();
             }
             spriteBatch.End();

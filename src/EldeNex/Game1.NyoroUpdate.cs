@@ -82,7 +82,7 @@ namespace EldeNex
                                     fadeHelpFlg = true;
                                     if (fadeHelpTime == 0)
                                     {
-                                        nyoroArrorFlg01 = false;
+                                        nyoroArrowFlg01 = false;
                                         Arrow(gameTime);
 
                                         if (gamePadState.Buttons.A == ButtonState.Pressed)
@@ -101,7 +101,7 @@ namespace EldeNex
 
                             if (nyoroLevelFlg03 && !nyoroLevelFlg04)
                             {
-                                nyoroArrorFlg01 = true;
+                                nyoroArrowFlg01 = true;
                                 arrowPosX = 896;
                                 arrowPosY = 616;
 
@@ -123,9 +123,9 @@ namespace EldeNex
                                 {
                                     fadeStringFlg = false;
                                 }
-                                if (!nyoroArrorFlg01)
+                                if (!nyoroArrowFlg01)
                                 {
-                                    nyoroArrorFlg01 = true;
+                                    nyoroArrowFlg01 = true;
                                 }
 
                                 fadeHelpFlg = false;
@@ -231,7 +231,7 @@ namespace EldeNex
                                     fadeHelpFlg = true;
                                     if (fadeHelpTime == 0)
                                     {
-                                        nyoroArrorFlg01 = false;
+                                        nyoroArrowFlg01 = false;
                                         Arrow(gameTime);
 
                                         if (totalLevel == 38)
@@ -271,7 +271,7 @@ namespace EldeNex
                             if (nyoroLevelFlg07 && !nyoroLevelFlg08)
                             {
                                 nyoroCueFlg = true;
-                                nyoroArrorFlg01 = true;
+                                nyoroArrowFlg01 = true;
                                 arrowPosX = 896;
                                 arrowPosY = 616;
 
@@ -314,12 +314,12 @@ namespace EldeNex
                             {
                                 if (fadeHelpTime == 255)
                                 {
-                                    nyoroArrorFlg01 = false;
+                                    nyoroArrowFlg01 = false;
                                     Arrow(gameTime);
                                 }
                                 else
                                 {
-                                    nyoroArrorFlg01 = true;
+                                    nyoroArrowFlg01 = true;
                                     arrowPosX = 896;
                                     arrowPosY = 616;
                                 }
@@ -361,12 +361,12 @@ namespace EldeNex
                             {
                                 if (dokkanFadeOutTime == 0)
                                 {
-                                    nyoroArrorFlg01 = false;
+                                    nyoroArrowFlg01 = false;
                                     Arrow(gameTime);
                                 }
                                 else
                                 {
-                                    nyoroArrorFlg01 = true;
+                                    nyoroArrowFlg01 = true;
                                     arrowPosX = 896;
                                     arrowPosY = 616;
                                 }
@@ -448,7 +448,7 @@ namespace EldeNex
                             }
                             else if (nyoroLevelFlg11 && !nyoroLevelFlg12)
                             {
-                                nyoroArrorFlg01 = true;
+                                nyoroArrowFlg01 = true;
                                 bowTime01 += gameTime.ElapsedGameTime.Milliseconds;
                                 if (bowTime01 >= 12000)
                                 {
@@ -604,7 +604,7 @@ namespace EldeNex
                                     fadeHelpFlg = true;
                                     if (fadeHelpTime == 0)
                                     {
-                                        nyoroArrorFlg01 = false;
+                                        nyoroArrowFlg01 = false;
                                         Arrow(gameTime);
 
                                         if (gamePadState.Buttons.A == ButtonState.Pressed)
@@ -626,11 +626,11 @@ namespace EldeNex
                                 fadeStringFlg = false;
                                 if ((0 == fadeStringTime) || ((fadeStringTime == 255) && !winNyoroFlg))
                                 {
-                                    nyoroArrorFlg01 = false;
+                                    nyoroArrowFlg01 = false;
                                 }
                                 else
                                 {
-                                    nyoroArrorFlg01 = true;
+                                    nyoroArrowFlg01 = true;
                                 }
 
                                 if (fadeStringTime == 255)
@@ -691,9 +691,9 @@ namespace EldeNex
                                 }
                                 if (fadeInOutTime == 0)
                                 {
-                                    if (!nyoroArrorFlg01)
+                                    if (!nyoroArrowFlg01)
                                     {
-                                        nyoroArrorFlg01 = true;
+                                        nyoroArrowFlg01 = true;
                                     }
                                 }
 

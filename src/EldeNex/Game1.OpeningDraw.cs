@@ -216,7 +216,7 @@ namespace EldeNex
             {
                 FlashString(gameTime);
                 spriteBatch.Draw(kaizokuBack, new Vector2(384, 104), fadeInOutColor);
-                spriteBatch.Draw(dodod, new Vector2(485, 240), fadeStringColor);
+                spriteBatch.Draw(dododo, new Vector2(485, 240), fadeStringColor);
                 spriteBatch.Draw(kaizokuBasic, kaizokuVec , kaizokuRec , Color.White);
                 spriteBatch.Draw(kaizokuPier, new Vector2(384, 360), fadeInOutColor);
             }

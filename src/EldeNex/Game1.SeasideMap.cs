@@ -355,13 +355,13 @@ namespace EldeNex
                         //変わるエヴルスフラグをオンにする
                         if (gamePadState.DPad.Up == ButtonState.Pressed)
                         {
-                            changeEvlseFlg = true;
+                            changeEvilsFlg = true;
                         }
                     }
                 }
 
                 //もし変わるエヴルスフラグがオンだったら
-                if (changeEvlseFlg)
+                if (changeEvilsFlg)
                 {
                     //全体をオンオフするフラグをオンにしてから
                     //キューの音量を下げて（フェードアウト）、回転角度を180にして回転角度古いを180にする
@@ -1129,7 +1129,7 @@ namespace EldeNex
         void SeasideMapDraw(GameTime gameTime)
         {
             //レンダーターゲットに天色で光ったターゲット01を描画する
-            RenderTORenderTarget01(Color.SkyBlue);
+            RenderToRenderTarget01(Color.SkyBlue);
 
             //画面を黒にする
             GraphicsDevice.Clear(Color.Black);

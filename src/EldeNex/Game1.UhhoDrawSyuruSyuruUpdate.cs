@@ -131,7 +131,7 @@ namespace EldeNex {
                     if(totalLevel == 22 || totalLevel == 23 || totalLevel == 24) {                         //ステージが22 || 23 || 24時
                         spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                   //描画。
                         if(dokkanFlg == true) {                                                            //dokkanFlgがtrue時
-                            spriteBatch.Draw(dokkakn, new Vector2(512, 360), fadeInOutColor);              //描画。
+                            spriteBatch.Draw(dokkan, new Vector2(512, 360), fadeInOutColor);              //描画。
                         }
                     } else if(totalLevel == 25 || totalLevel == 26 || totalLevel == 27 ||                  //ステージが25 || 26 || 27 || 28 || 29 || 30 || 31 || 32 || 33時
                               totalLevel == 28 || totalLevel == 29 || totalLevel == 30 ||

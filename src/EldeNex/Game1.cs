@@ -51,7 +51,7 @@ namespace EldeNex
         private bool uhhoCueFlg = true;
         private bool uhhoArrowFlg01 = true;
         private bool nyoroCueFlg = true;
-        private bool nyoroArrorFlg01 = true;
+        private bool nyoroArrowFlg01 = true;
         private int dokkanFadeOutTime = 255;//フェードアウト時間
         private short arrowPosX = 896;
         private short arrowPosY = 616;
