@@ -26,7 +26,7 @@ namespace EldeNex
 
             spriteBatch.Draw(bmBack, new Vector2(384, 104), fadeInOutColor);   //←部屋
 
-            if (bmState == 0 && !bmLevelFlg01)
+            if (bmState == Haa && !bmLevelFlg01)
             {
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママだけ
 
@@ -113,7 +113,7 @@ namespace EldeNex
                 }
             }
 
-            if (bmState == 1 && !bmLevelFlg01)
+            if (bmState == Serum && !bmLevelFlg01)
             {
                 spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(135, 206, 235, (int)fadeHelpTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
@@ -189,7 +189,7 @@ namespace EldeNex
                 }
             }
 
-            if (bmState == 2 && !bmLevelFlg01)
+            if (bmState == BmCandy && !bmLevelFlg01)
             {
                 spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 165, 0, (int)fadeStringTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
@@ -232,7 +232,7 @@ namespace EldeNex
                 }
             }
 
-            if (bmState == 3)
+            if (bmState == thanksBm)
             {
                 spriteBatch.Draw(waitAMinute, new Rectangle(515, 235, 250, 250), new Color(255, 190, 200, (int)fadeHelpTime));   //←棚
                 spriteBatch.Draw(bmBasic, new Vector2(384, 104), fadeInOutColor);   //←バナナママ
@@ -332,7 +332,7 @@ namespace EldeNex
 
             switch (bluzyState)
             {
-                case 0:
+                case Wahaha:
                     if (totalLevel == 1 || totalLevel == 4 || totalLevel == 9 || totalLevel == 12 || totalLevel == 27 || 
                         totalLevel == 39 || totalLevel == 40)
                     {
@@ -469,7 +469,7 @@ namespace EldeNex
 
                 #region BluzyState 1
 
-                case 1:
+                case Kukuku:
                     if (totalLevel <= 40 && !bluzyLevelFlg01)
                     {
                         if (!bluzyLevelFlg02 && !bluzyLevelFlg07 && !drankFlg01)
@@ -486,7 +486,7 @@ namespace EldeNex
                                 {
                                     if (gamePadState.Buttons.A == ButtonState.Pressed)
                                     {
-                                        bluzyState = 2;
+                                        bluzyState = Harp;
                                     }
                                     else if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
@@ -503,7 +503,7 @@ namespace EldeNex
                                     {
                                         if(gamePadState.Buttons.A == ButtonState.Pressed)
                                         {
-                                            bluzyState = 2;
+                                            bluzyState = Harp;
                                         }
                                     }
                                     else if (730 < arrowPosX && arrowPosX < 800 && 480 < arrowPosY && arrowPosY < 616)
@@ -586,7 +586,7 @@ namespace EldeNex
 
                 #region BluzyState 2
 
-                case 2:
+                case Harp:
                     if (totalLevel <= 40 && !bluzyLevelFlg01)
                     {
                         if (!bluzyLevelFlg02 && !harpFlg01)
@@ -669,21 +669,21 @@ namespace EldeNex
 
                 switch (bluzyState)
                 {
-                    case 0:
+                    case Wahaha:
                         if (bluzyExitFlg01)
                         {
-                            bluzyState = 0;
+                            bluzyState = Wahaha;
                             bluzyExitFlg01 = false;
                         }
                         else if (bluzyLevelFlg06)
                         {
                             if (totalLevel == 39)
                             {
-                                bluzyState = 0;
+                                bluzyState = Wahaha;
                             }
                             else
                             {
-                                bluzyState = 1;
+                                bluzyState = Kukuku;
                             }
 
                             bluzyLevelFlg03 = false;
@@ -698,24 +698,24 @@ namespace EldeNex
                             {
                                 totalLevel = 5;
 
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
                                 bmCandyFlg01 = true;
-                                jBState = 1;
-                                uhhoState = 0;
-                                nyoroState = 0;
+                                jBState = FirstCandy;
+                                uhhoState = FirstUhho;
+                                nyoroState = FirstNyoro;
                             }
                             else if (totalLevel == 9)
                             {
                                 totalLevel = 10;
-                                jrState = 1;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                jBState = 2;
-                                uhhoState = 0;
-                                nyoroState = 0;
+                                jrState = GlassSun2000;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                jBState = CandyMode01;
+                                uhhoState = FirstUhho;
+                                nyoroState = FirstNyoro;
                                 if (totalLevel == 10)
                                 {
                                     closeSrfuFlg = false;
@@ -724,36 +724,36 @@ namespace EldeNex
                             else if (totalLevel == 12)
                             {
                                 totalLevel = 13;
-                                sainanState = 3;
-                                evilsState = 2;
-                                bmState = 0;
-                                jBState = 2;
-                                uhhoState = 0;
-                                nyoroState = 0;
+                                sainanState = Yabaiyo;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                jBState = CandyMode01;
+                                uhhoState = FirstUhho;
+                                nyoroState = FirstNyoro;
                             }
                             else if (totalLevel == 27)
                             {
                                 totalLevel = 28;
-                                sainanState = 2;
-                                evilsState = 3;
-                                bmState = 0;
-                                jBState = 2;
-                                uhhoState = 1;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = Pero;
+                                bmState = Haa;
+                                jBState = CandyMode01;
+                                uhhoState = EndUhho;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         break;
 
-                    case 1:
+                    case Kukuku:
                         if (bluzyExitFlg01)
                         {
-                            bluzyState = 1;
+                            bluzyState = Kukuku;
                             bluzyExitFlg01 = false;
                         }
 
                         if (!bluzyExitFlg01)
                         {
-                            bluzyState = 1;
+                            bluzyState = Kukuku;
                             bluzyLevelFlg07 = false;
                             bluzyLevelFlg08 = false;
 
@@ -761,8 +761,8 @@ namespace EldeNex
                         }
                         break;
 
-                    case 2:
-                        bluzyState = 1;
+                    case Harp:
+                        bluzyState = Kukuku;
                         harpFlg01 = false;
                         harpFlg02 = false;
                         harpFlg03 = false;

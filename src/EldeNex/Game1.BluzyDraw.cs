@@ -19,7 +19,7 @@ namespace EldeNex
 
             switch (bluzyState)
             {
-                case 0:
+                case Wahaha:
                     if(bluzyLevelFlg01 == false)
                     {
                         spriteBatch.Draw(bluzyBasic, new Vector2(384, 104), fadeInOutColor);
@@ -247,7 +247,7 @@ namespace EldeNex
                         }
                     }
                     break;
-                case 1:
+                case Kukuku:
                     if (bluzyLevelFlg01 == false)
                     {
                         spriteBatch.Draw(bluzyBasic, new Vector2(384, 104), fadeInOutColor);
@@ -345,7 +345,7 @@ namespace EldeNex
                         }
                     }
                     break;
-                case 2:
+                case Harp:
                     if (bluzyLevelFlg01 == false)
                     {
                         spriteBatch.Draw(bluzyBasic, new Vector2(384, 104), fadeInOutColor);

@@ -625,7 +625,7 @@ namespace EldeNex
                     // 再生用の曲インスタンスを空にする。
                     this.cue01 = null;
 
-                    if (this.endingState == 2)
+                    if (this.endingState == theEnd)
                     {
                         // ステートを。
                         this.gameState = State.Hey;
@@ -636,7 +636,7 @@ namespace EldeNex
             // エンディングの機能
             switch (this.endingState)
             {
-                case 0:
+                case treasure:
                     this.endCueFlg = false;
                     // フェードを無効。
                     this.fadeInOutFlg = false;
@@ -778,13 +778,13 @@ namespace EldeNex
                                 this.treasureTime04 = 0;
 
                                 // 実行フラグリセット
-                                this.endingState = 1;
+                                this.endingState = letter;
                             }
                         }
                     }
                     break;
 
-                case 1:
+                case letter:
                     // 加算カウンター。
                     this.letterTime01 += gameTime.ElapsedGameTime.Milliseconds * 0.03f;
 
@@ -808,7 +808,7 @@ namespace EldeNex
 
                     if (this.endFlg01)
                     {
-                        this.endingState = 2;
+                        this.endingState = theEnd;
                         this.endFlg02 = true;
 
                         // フラッシュフラグをオン。
@@ -816,7 +816,7 @@ namespace EldeNex
                     }
                     break;
 
-                case 2:
+                case theEnd:
                     if (this.endFlg01)
                     {
                         // 加算カウンター。
@@ -967,7 +967,7 @@ namespace EldeNex
                     }
                     break;
                 // エンディングが終わったら。
-                case 3:
+                case CR:
                     // フェードを無効。
                     this.fadeInOutFlg = false;
                     break;
@@ -977,7 +977,7 @@ namespace EldeNex
             if (this.gameState == State.Hey)
             {
                 // エンディング終わったよフラグをオン。
-                this.endingState = 3;
+                this.endingState = CR;
                 // 値を初期化。
                 this.endFlg06 = false;
             }

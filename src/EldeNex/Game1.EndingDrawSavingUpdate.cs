@@ -25,7 +25,7 @@ namespace EldeNex
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             //0はエンディングの白い部分
-            if (endingState == 0)
+            if (endingState == treasure)
             {
                 //苦労さまご覧くださりありがとうございました
                 spriteBatch.Draw(endingBack, new Vector2(384, 104), fadeStringColor);
@@ -47,7 +47,7 @@ namespace EldeNex
                 spriteBatch.Draw(baan, new Rectangle(150, 135, 980, 450), new Color(255, 200, 0, (int)fadeHelpTime));
             }
             //1はエンディングのUG文章
-            else if (endingState == 1)
+            else if (endingState == letter)
             {
                 spriteBatch.DrawString(fontEnd01, "　\r\n苦\r\n労\r\n様", new Vector2(letterTime01, 104) + new Vector2(-50, 0), Color.White);
                 spriteBatch.DrawString(fontEnd01, "ご", new Vector2(letterTime01, 104) + new Vector2(-45, 0), Color.White);
@@ -131,7 +131,7 @@ namespace EldeNex
                 spriteBatch.DrawString(fontEnd01, "　\r\n　\r\n　\r\n　\r\n　\r\n九\r\n十\r\n九\r\n　\r\n百", new Vector2(letterTime01, 104) + new Vector2(-4150, 0), Color.White);
             }
             //UGが出てきた場合
-            else if (endingState == 2)
+            else if (endingState == theEnd)
             {
                 spriteBatch.Draw(UGEvils, new Vector2(384, 104), fadeInOutColor);
                 //UG悪魔の舌部分
@@ -160,7 +160,7 @@ namespace EldeNex
                 //さよなら
                 spriteBatch.Draw(sayounara, new Vector2(896, 104), fadePleaseColor);
             }
-            else if (endingState == 3)
+            else if (endingState == CR)
             {
                 spriteBatch.DrawString(font, "2012年", new Vector2(480, 250), fadeInOutColor);
                 spriteBatch.DrawString(font, "シ一マイナ一ル一キ一作品", new Vector2(480, 300), fadeInOutColor);

@@ -24,7 +24,7 @@ namespace EldeNex
 
             spriteBatch.Draw(evilsBack, new Vector2(384, 104), fadeInOutColor);
 
-            if (evilsState == 0 && !evilsLevelFlg01)
+            if (evilsState == FirstEvils && !evilsLevelFlg01)
             {
                 spriteBatch.Draw(evilsBasic, new Vector2(384, 104), fadeInOutColor);
 
@@ -202,7 +202,7 @@ namespace EldeNex
                     }
                 }
             }
-            else if (evilsState == 2 && !evilsLevelFlg01)
+            else if (evilsState == RunAndSave && !evilsLevelFlg01)
             {
                 spriteBatch.Draw(evilsBasic, new Vector2(384, 104), fadeInOutColor);
 
@@ -468,7 +468,7 @@ namespace EldeNex
                     }
                 }
             }
-            else if (evilsState == 3)
+            else if (evilsState == Pero)
             {
                 spriteBatch.Draw(evilsBasic, new Vector2(384, 104), fadeInOutColor);
                 spriteBatch.Draw(evilsGlass, new Vector2(512, 104), fadeInOutColor);

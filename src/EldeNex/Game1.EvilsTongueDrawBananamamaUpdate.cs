@@ -117,7 +117,7 @@ namespace EldeNex
 
             switch (bmState)
             {
-                case 0:
+                case Haa:
                     if (totalLevel <= 40)
                     {
                         if (bmLevelFlg01 == false)
@@ -295,11 +295,11 @@ namespace EldeNex
                                     arrowPosY = 616;
                                     if (totalLevel == 39 || totalLevel == 40)
                                     {
-                                        bmState = 3;
+                                        bmState = thanksBm;
                                     }
                                     else
                                     {
-                                        bmState = 1;
+                                        bmState = Serum;
                                     }
                                 }
                             }
@@ -309,7 +309,7 @@ namespace EldeNex
                     }
                     break;
 
-                case 1:
+                case Serum:
                     if (totalLevel <= 38)
                     {
                         //- - -更新- - -
@@ -421,7 +421,7 @@ namespace EldeNex
 
                                 if (fadeInOutTime == 0)
                                 {
-                                    bmState = 2;
+                                    bmState = BmCandy;
                                     bmArrowFlg01 = true;
                                     arrowPosX = 896;
                                     arrowPosY = 616;
@@ -431,7 +431,7 @@ namespace EldeNex
                     }
                     break;
 
-                case 2:
+                case BmCandy:
                     if (totalLevel == 5 || totalLevel == 17 || totalLevel == 18 || totalLevel == 19 || totalLevel == 20 || totalLevel == 21)
                     {
                         if (bmLevelFlg01 == false)
@@ -530,7 +530,7 @@ namespace EldeNex
                     }
                     break;
 
-                case 3:
+                case thanksBm:
                     if (totalLevel == 39 || totalLevel == 40)
                     {
                         if (bmLevelFlg01 == false)
@@ -607,17 +607,17 @@ namespace EldeNex
                     bananaFlg02 = false;
                 }
 
-                if (bmState == 0)
+                if (bmState == Haa)
                 {
                     if (bmExitFlg == true)
                     {
-                        bmState = 0;
+                        bmState = Haa;
                         bmExitFlg = false;
                     }
 
                     else if (bmExitFlg == false)
                     {
-                        bmState = 0;
+                        bmState = Haa;
                         haaFlg01 = false;
                         haaFlg02 = false;
                         bmLevelFlg03 = false;
@@ -627,11 +627,11 @@ namespace EldeNex
                     }
                 }
 
-                else if (bmState == 1)
+                else if (bmState == Serum)
                 {
                     serumBMFlg = true;
                     serumSyurFlg = true;
-                    bmState = 0;
+                    bmState = Haa;
 
                     serumFlg02 = false;
                     serumFlg03 = false;
@@ -645,12 +645,12 @@ namespace EldeNex
                     bmTime03 = 0;
                 }
 
-                else if (bmState == 2)
+                else if (bmState == BmCandy)
                 {
                     serumBMFlg = true;
                     serumSyurFlg = true;
 
-                    bmState = 0;
+                    bmState = Haa;
                     bmCandyFlg02 = false;
                     bmCandyFlg03 = false;
                     bmCandyFlg04 = false;
@@ -672,22 +672,22 @@ namespace EldeNex
                     if (totalLevel == 5)
                     {
                         totalLevel = 6;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bluzyState = 1;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bluzyState = Kukuku;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (totalLevel == 17)
                     {
                         totalLevel = 18;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
 
                         //7以降で試練内部が起動するようにする
                         if (bmCandyFlg01 == false)
@@ -696,9 +696,9 @@ namespace EldeNex
                         }
                     }
                 }
-                else if (bmState == 3)
+                else if (bmState == thanksBm)
                 {
-                    bmState = 0;
+                    bmState = Haa;
 
                     serumFlg02 = false;
                     serumFlg05 = false;

@@ -51,7 +51,7 @@ namespace EldeNex
             }
             switch (evilsState)
             {
-                case 0: //普通のビーチ
+                case FirstEvils: //普通のビーチ
                     if (totalLevel == 1 || totalLevel == 39 || totalLevel == 40)
                     {
                         if (!evilsLevelFlg01)
@@ -183,7 +183,7 @@ namespace EldeNex
 
                     }
                     break;
-                case 2: //クブッタが出るビーチ
+                case RunAndSave: //クブッタが出るビーチ
                     if (totalLevel <= 27 || totalLevel == 29
                         || totalLevel == 30 || totalLevel == 31 || totalLevel == 32 || totalLevel == 33
                         || totalLevel == 34 || totalLevel == 35 || totalLevel == 36 || totalLevel == 37
@@ -249,7 +249,7 @@ namespace EldeNex
                         }
                     }
                     break;
-                case 3:
+                case Pero:
                     if (totalLevel == 28 && evilsLevelFlg01 == false)
                     {
                         if (!evilsLevelFlg08 && !evilsLevelFlg09)
@@ -416,11 +416,11 @@ namespace EldeNex
                 angleOld = 0;
                 changeEvilsFlg = false;
                 evilsTime01 = 0;
-                if (evilsState == 0)
+                if (evilsState == FirstEvils)
                 {
                     if (evilsExitFlg == true)
                     {
-                        evilsState = 0;
+                        evilsState = FirstEvils;
                         evilsExitFlg = false;
                     }
                     else
@@ -433,27 +433,27 @@ namespace EldeNex
                         evilsLevelFlg05 = false;
                         if (totalLevel == 1 || totalLevel == 40)
                         {
-                            evilsState = 2;
+                            evilsState = RunAndSave;
                         }
                         else if (totalLevel == 39)
                         {
-                            evilsState = 0;
+                            evilsState = FirstEvils;
                         }
                     }
                 }
-                else if (evilsState == 2)
+                else if (evilsState == RunAndSave)
                 {
                     if (evilsLevelFlg07 == true)
                     {
                         if (totalLevel == 20)
                         {
                             totalLevel = 21;
-                            sainanState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                             if (bmCandyFlg01 == false)
                             {
                                 bmCandyFlg01 = true;
@@ -462,18 +462,18 @@ namespace EldeNex
                         else if (totalLevel == 24)
                         {
                             totalLevel = 25;
-                            sainanState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 1;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = EndUhho;
+                            nyoroState = FirstNyoro;
                         }
                     }
                     evilsLevelFlg06 = false;
                     evilsLevelFlg07 = false;
                     evilsTongueTime = 0;
-                    evilsState = 2;
+                    evilsState = RunAndSave;
                     evilsExitFlg = false;
                     if (runsaveCountFlg == false)
                     {
@@ -484,11 +484,11 @@ namespace EldeNex
                         runsaveCountFlg = false;
                     }
                 }
-                else if (evilsState == 3)
+                else if (evilsState == Pero)
                 {
                     if (evilsExitFlg == true)
                     {
-                        evilsState = 3;
+                        evilsState = Pero;
                         evilsExitFlg = false;
                         if (evilsTime01 > 0)
                         {
@@ -525,21 +525,21 @@ namespace EldeNex
                         if (peroFlg05 == true)
                         {
                             peroFlg05 = false;
-                            evilsState = 2;
+                            evilsState = RunAndSave;
                             if (totalLevel == 28)
                             {
                                 totalLevel = 29;
-                                sainanState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                jBState = 2;
-                                uhhoState = 1;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                jBState = CandyMode01;
+                                uhhoState = EndUhho;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         else
                         {
-                            evilsState = 3;
+                            evilsState = Pero;
                         }
                     }
                 }

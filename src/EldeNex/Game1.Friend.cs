@@ -34,7 +34,7 @@ namespace EldeNex {
             }
 
             switch (friendState) {
-                case 0: {
+                case UgEvils: {
                         if (totalLevel == 43 || totalLevel == 45) {
                             if (!friendLevelFlg01) {
                                 if (!feFlg02) {
@@ -120,7 +120,7 @@ namespace EldeNex {
                         }
                     }
                     break;
-                case 1: {
+                case UgSoul: {
                         if (totalLevel == 43 || totalLevel == 45) {
                             if (!friendLevelFlg01) {
                                 if (!fsFlg02) {
@@ -193,8 +193,8 @@ namespace EldeNex {
                 }
 
                 // どのフレンドが何の階層で登場するのかを
-                if (friendState == 0) {
-                    friendState = 0;
+                if (friendState == UgEvils) {
+                    friendState = UgEvils;
 
                     friendExitFlg = false;
                     friendTime01 = 0;
@@ -238,8 +238,8 @@ namespace EldeNex {
                         warkOldZ = 2;
                     }
                 }
-                else if (friendState == 1) {
-                    friendState = 1;
+                else if (friendState == UgSoul) {
+                    friendState = UgSoul;
 
                     friendExitFlg = false;
                     if (friendTime01 > 0) {
@@ -288,7 +288,7 @@ namespace EldeNex {
 
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
-            if (friendState == 0) {
+            if (friendState == UgEvils) {
                 // フレンド01
                 spriteBatch.Draw(UGEvils, new Vector2(0 + 384, 0 + 104), fadeInOutColor);
 
@@ -389,7 +389,7 @@ namespace EldeNex {
                     }
                 }
             }
-            else if (friendState == 1) {
+            else if (friendState == UgSoul) {
                 // 常時
                 if (friendTime01 <= 100 || (200 < friendTime01 && friendTime01 <= 300)) {
                     spriteBatch.Draw(soul, new Vector2(0 + 512, 0 + 232), new Color(255, 255, 255, (int)(fadeInOutTime / 2)));

@@ -20,7 +20,7 @@ namespace EldeNex
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             //仙人デフォルト文章
-            if (hermitState == 0)
+            if (hermitState == Normal)
             {
                 if(totalLevel == 41 )
                 {
@@ -57,7 +57,7 @@ namespace EldeNex
                 }
             }
             //ウホ魂
-            else if (hermitState == 1)
+            else if (hermitState == Tram2D)
             {
                 if (totalLevel == 42 || totalLevel == 44)
                 {
@@ -348,7 +348,7 @@ namespace EldeNex
                 }
             }
             //エラーク
-            else if (hermitState == 2)
+            else if (hermitState == Kuwa)
             {
                 spriteBatch.Draw(hermitNormalBasic, new Vector2(512, 104), fadeInOutColor);
                 if (hermitTime01 <= 2400)
@@ -551,7 +551,7 @@ namespace EldeNex
                 }
             }
             //ティーチング
-            else if(hermitState == 3)
+            else if(hermitState == Basic)
             {
                 spriteBatch.Draw(hermitNormalBasic, new Vector2(512, 104), fadeInOutColor);
                 spriteBatch.Draw(hermitNormalFace, new Vector2(576, 104), fadeInOutColor);

@@ -128,7 +128,7 @@ namespace EldeNex {
 			//stateの遷移を使ってゲームの進行状態を表現している!!
 			switch (uhhoState) {
 			//うー
-			case 0:
+			case FirstUhho:
 				if (totalLevel < 22 && uhhoLevelFlg01 == false) {
 					if (uhhoLevelFlg02 == false && uhhoLevelFlg03 == false && uhhoLevelFlg05 == false) {
 						uhhoCueFlg = false;
@@ -193,7 +193,7 @@ namespace EldeNex {
 				}
 				break;
 			//ウーノー
-			case 1:
+			case EndUhho:
 				if (totalLevel == 22 || totalLevel == 23 || totalLevel == 24 || totalLevel == 25 || totalLevel == 26 || totalLevel == 27 || totalLevel == 28 || totalLevel == 29 || totalLevel == 30 || totalLevel == 31 || totalLevel == 32 || totalLevel == 33) {
 					//共通
 					if (uhhoLevelFlg01 == false) {
@@ -235,7 +235,7 @@ namespace EldeNex {
 				}
 				break;
 			//うーのーTOPへ
-			case 2:
+			case Soul:
 				if (totalLevel == 34 || totalLevel == 35 || totalLevel == 36 || totalLevel == 37 || totalLevel == 38 || totalLevel == 39 || totalLevel == 40) {
 					if (uhhoLevelFlg01 == false) {
 						if (uhhoLevelFlg02 == false) {
@@ -317,40 +317,40 @@ namespace EldeNex {
 					angleOld = 90;
 				}
 				
-				if (uhhoState == 0) {
+				if (uhhoState == FirstUhho) {
 					if (uhhoExitFlg01 == true) {
-						uhhoState = 0;
+						uhhoState = FirstUhho;
 						uhhoExitFlg01 = false;
 					} else if (uhhoLevelFlg04 == true) {
-						uhhoState = 0;
+						uhhoState = FirstUhho;
 						uhhoLevelFlg03 = false;
 						uhhoLevelFlg04 = false;
 						uhhoTime01 = 0;
 
 						if (totalLevel == 7) {
 							totalLevel = 8;
-							sainanState = 2;
-							evilsState = 2;
-							bmState = 0;
-							bluzyState = 1;
-							jBState = 2;
-							nyoroState = 0;
+							sainanState = BandageSainan;
+							evilsState = RunAndSave;
+							bmState = Haa;
+							bluzyState = Kukuku;
+							jBState = CandyMode01;
+							nyoroState = FirstNyoro;
 						} else if (totalLevel == 15) {
 							totalLevel = 16;
-							sainanState = 4;
-							evilsState = 2;
-							bmState = 0;
-							bluzyState = 1;
-							jBState = 2;
-							nyoroState = 0;
+							sainanState = EmptySainan;
+							evilsState = RunAndSave;
+							bmState = Haa;
+							bluzyState = Kukuku;
+							jBState = CandyMode01;
+							nyoroState = FirstNyoro;
 						} else if (totalLevel == 19) {
 							totalLevel = 20;
-							sainanState = 2;
-							evilsState = 2;
-							bmState = 0;
-							bluzyState = 1;
-							jBState = 2;
-							nyoroState = 0;
+							sainanState = BandageSainan;
+							evilsState = RunAndSave;
+							bmState = Haa;
+							bluzyState = Kukuku;
+							jBState = CandyMode01;
+							nyoroState = FirstNyoro;
 							if (bmCandyFlg01 == false) {
 								bmCandyFlg01 = true;
 							}
@@ -362,35 +362,35 @@ namespace EldeNex {
 						}
 					}
 				}
-				else if (uhhoState == 1) {
+				else if (uhhoState == EndUhho) {
 					if (uhhoExitFlg01 == true) {
-						uhhoState = 1;
+						uhhoState = EndUhho;
 						uhhoExitFlg01 = false;
 						if (totalLevel == 22 && !dokkanFlg) {
 							totalLevel = 23;
-							jrState = 0;
+							jrState = FirstJr;
 							closeSrfuFlg = false;
-							sainanState = 2;
-							evilsState = 2;
-							bmState = 0;
-							bluzyState = 1;
-							jBState = 2;
-							nyoroState = 0;
+							sainanState = BandageSainan;
+							evilsState = RunAndSave;
+							bmState = Haa;
+							bluzyState = Kukuku;
+							jBState = CandyMode01;
+							nyoroState = FirstNyoro;
 						}
 						else if (totalLevel == 25) {
 							totalLevel = 26;
-							sainanState = 2;
-							evilsState = 2;
-							bmState = 0;
-							bluzyState = 1;
-							jBState = 2;
-							nyoroState = 0;
+							sainanState = BandageSainan;
+							evilsState = RunAndSave;
+							bmState = Haa;
+							bluzyState = Kukuku;
+							jBState = CandyMode01;
+							nyoroState = FirstNyoro;
 						}
 					}
 				}
-				else if (uhhoState == 2) {
+				else if (uhhoState == Soul) {
 					if (uhhoExitFlg01 == true) {
-						uhhoState = 2;
+						uhhoState = Soul;
 						uhhoExitFlg01 = false;
 						uhhoTime01 = 0;
 						if (!fadePleaseFlg) {
@@ -400,12 +400,12 @@ namespace EldeNex {
 							soulFlg01 = false;
 							if (totalLevel == 34) {
 								totalLevel = 35;
-								sainanState = 2;
-								evilsState = 2;
-								bmState = 0;
-								bluzyState = 1;
-								jBState = 2;
-								nyoroState = 2;
+								sainanState = BandageSainan;
+								evilsState = RunAndSave;
+								bmState = Haa;
+								bluzyState = Kukuku;
+								jBState = CandyMode01;
+								nyoroState = Battle01;
 							}
 						}
 					}

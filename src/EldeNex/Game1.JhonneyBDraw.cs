@@ -21,7 +21,7 @@ namespace EldeNex
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             #region < JBステート0 >
-            if (jBState == 0)
+            if (jBState == FirstJB)
             {
                 if (jBLevelFlg01 == false)
                 {
@@ -86,7 +86,7 @@ namespace EldeNex
             #endregion
 
             #region < JBステート1 >
-            else if (jBState == 1)
+            else if (jBState == FirstCandy)
             {
                 if (jBLevelFlg01 == false)
                 {
@@ -179,7 +179,7 @@ namespace EldeNex
             #endregion
 
             #region < JBステート2 >
-            else if (jBState == 2)
+            else if (jBState == CandyMode01)
             {
                 if (jcLevelFlg01 == false && jBAxTime <= 860)
                 {

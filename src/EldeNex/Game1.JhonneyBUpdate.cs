@@ -57,7 +57,7 @@ namespace EldeNex
             switch (jBState)
             {
                 // 1回目
-                case 0:
+                case FirstJB:
                     if (totalLevel == 1 || totalLevel == 39)
                     {
                         if (!jBLevelFlg01)
@@ -185,7 +185,7 @@ namespace EldeNex
                     }
                     break;
                 // やり直し
-                case 1: 
+                case FirstCandy: 
                     if(totalLevel == 2 || totalLevel == 3 || totalLevel == 4 || totalLevel == 5 || totalLevel == 6)
                     {
                         if(!jBLevelFlg01)
@@ -346,7 +346,7 @@ namespace EldeNex
                     }
                     break;
                 // 2回目
-                case 2:
+                case CandyMode01:
                     if (totalLevel == 7 || totalLevel == 8 || totalLevel == 9 || totalLevel == 10 || totalLevel == 11 || totalLevel == 12 || totalLevel == 13 ||
                         totalLevel == 14 || totalLevel == 15 || totalLevel == 16 || totalLevel == 17 || totalLevel == 18 || totalLevel == 19 || totalLevel == 20 ||
                         totalLevel == 21 || totalLevel == 22 || totalLevel == 23 || totalLevel == 24 || totalLevel == 25 || totalLevel == 26 || totalLevel == 27 ||
@@ -551,17 +551,17 @@ namespace EldeNex
                     this.angle = 270f;
                     angleOld = (short)this.angle;
                 }
-                if (jBState == 0)
+                if (jBState == FirstJB)
                 {
                     if (jBExitFlg01)
                     {
                         // 最初のステートに変更
-                        this.jBState = 0;
+                        this.jBState = FirstJB;
                         jBExitFlg01 = false;
                     }
                     else if (jBLevelFlg03)
                     {
-                        jBState = 0;
+                        jBState = FirstJB;
                         jBLevelFlg03 = false;
                         jBLevelFlg05 = false;
                         if(jBLevelFlg04)
@@ -576,7 +576,7 @@ namespace EldeNex
                     }
                     else if (jBLevelFlg04)
                     {
-                        this.jBState = 0;
+                        this.jBState = FirstJB;
                         jBLevelFlg04 = false;
                         jBLevelFlg06 = false;
                         if(jBLevelFlg03)
@@ -586,12 +586,12 @@ namespace EldeNex
                         }
                     }
                 }
-                else if (jBState == 1)
+                else if (jBState == FirstCandy)
                 {
                     if(jBExitFlg01)
                     {
                         // 最初のステートに変更
-                        this.jBState = 1;
+                        this.jBState = FirstCandy;
                         jBExitFlg01 = false;
                     }
                     else if(jBLevelFlg08)
@@ -603,12 +603,12 @@ namespace EldeNex
                             if (totalLevel == 2)
                             {
                                 totalLevel = 3;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                uhhoState = 0;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                uhhoState = FirstUhho;
+                                nyoroState = FirstNyoro;
                             }
                             jcLevelFlg01 = false;
                         }
@@ -630,13 +630,13 @@ namespace EldeNex
                             if (totalLevel == 6)
                             {
                                 totalLevel = 7;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                uhhoState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                uhhoState = FirstUhho;
                                 uhhoChangeString = true;
-                                nyoroState = 0;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         if (jcLevelFlg05)
@@ -645,16 +645,16 @@ namespace EldeNex
                         }
                         if(totalLevel == 7)
                         {
-                            jBState = 2;
+                            jBState = CandyMode01;
                         }
                         else
                         {
-                            this.jBState = 1;
+                            this.jBState = FirstCandy;
                         }
                     }
                     else if(jBAxFlg05)
                     {
-                        this.jBState = 1;
+                        this.jBState = FirstCandy;
                         jcLevelFlg02 = false;
                         jBAxFlg01 = false;
                         jBAxFlg02 = false;
@@ -681,12 +681,12 @@ namespace EldeNex
                                 hellowJrFlg = false;
                                 hellowSainanFlg = false;
                                 hellowUhhoFlg = false;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                uhhoState = 0;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                uhhoState = FirstUhho;
+                                nyoroState = FirstNyoro;
                             }
                             jcLevelFlg01 = false;
                         }
@@ -696,31 +696,31 @@ namespace EldeNex
                             if (totalLevel == 6)
                             {
                                 totalLevel = 7;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                uhhoState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                uhhoState = FirstUhho;
                                 uhhoChangeString = true;
-                                nyoroState = 0;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         if (totalLevel == 7)
                         {
-                            jBState = 2;
+                            jBState = CandyMode01;
                         }
                         else
                         {
-                            this.jBState = 1;
+                            this.jBState = FirstCandy;
                         }
                     }
                 }
-                else if (jBState == 2)
+                else if (jBState == CandyMode01)
                 {
                     if (jBExitFlg01)
                     {
                         // 最初のステートに変更
-                        this.jBState = 2;
+                        this.jBState = CandyMode01;
                         jBExitFlg01 = false;
                     }
                     else if (jBLevelFlg10)
@@ -738,43 +738,43 @@ namespace EldeNex
                         if (totalLevel == 8 && jcLevelFlg06)
                         {
                             totalLevel = 9;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 0;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Wahaha;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 11 && jcLevelFlg06)
                         {
                             totalLevel = 12;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 0;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Wahaha;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 16 && jcLevelFlg06)
                         {
                             totalLevel = 17;
-                            sainanState = 4;
-                            evilsState = 2;
-                            bmState = 0;
+                            sainanState = EmptySainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
                             bmCandyFlg01 = true;
-                            bluzyState = 1;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            bluzyState = Kukuku;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 21 && jcLevelFlg06)
                         {
                             totalLevel = 22;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = FirstNyoro;
                             dokkanFlg = true;
                             if (bmCandyFlg01)
                             {
@@ -786,66 +786,66 @@ namespace EldeNex
                             if (crossbowFlg01)
                             {
                                 totalLevel = 27;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 0;
-                                uhhoState = 1;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Wahaha;
+                                uhhoState = EndUhho;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         else if (totalLevel == 29 && jcLevelFlg06)
                         {
                             totalLevel = 30;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 2;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 31 && jcLevelFlg06)
                         {
                             totalLevel = 32;
-                            sainanState = 3;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 2;
+                            sainanState = Yabaiyo;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 33 && jcLevelFlg06)
                         {
                             totalLevel = 34;
-                            sainanState = 4;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 2;
-                            nyoroState = 2;
+                            sainanState = EmptySainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = Soul;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 36 && jcLevelFlg06)
                         {
                             totalLevel = 37;
-                            jrState = 2;
+                            jrState = SunGlasses;
                             closeSrfuFlg = false;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 2;
-                            nyoroState = 2;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = Soul;
+                            nyoroState = Battle01;
                         }
                         if (jcLevelFlg06)
                         {
                             jcLevelFlg06 = false;
                         }
-                        this.jBState = 2;
+                        this.jBState = CandyMode01;
                     }
                     else if (jBAxFlg05)
                     {
-                        this.jBState = 2;
+                        this.jBState = CandyMode01;
                         jcLevelFlg06 = false;
                         jBAxFlg01 = false;
                         jBAxFlg02 = false;
@@ -869,43 +869,43 @@ namespace EldeNex
                         if (totalLevel == 8)
                         {
                             totalLevel = 9;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 0;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Wahaha;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 11)
                         {
                             totalLevel = 12;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 0;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Wahaha;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 16)
                         {
                             totalLevel = 17;
-                            sainanState = 4;
-                            evilsState = 2;
-                            bmState = 0;
+                            sainanState = EmptySainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
                             bmCandyFlg01 = true;
-                            bluzyState = 1;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            bluzyState = Kukuku;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 21)
                         {
                             totalLevel = 22;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = FirstNyoro;
                             dokkanFlg = true;
                             if(bmCandyFlg01)
                             {
@@ -917,56 +917,56 @@ namespace EldeNex
                             if (crossbowFlg01)
                             {
                                 totalLevel = 27;
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 0;
-                                uhhoState = 1;
-                                nyoroState = 0;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Wahaha;
+                                uhhoState = EndUhho;
+                                nyoroState = FirstNyoro;
                             }
                         }
                         else if (totalLevel == 29)
                         {
                             totalLevel = 30;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 2;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 31)
                         {
                             totalLevel = 32;
-                            sainanState = 3;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 1;
-                            nyoroState = 2;
+                            sainanState = Yabaiyo;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = EndUhho;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 33)
                         {
                             totalLevel = 34;
-                            sainanState = 4;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            uhhoState = 2;
-                            nyoroState = 2;
+                            sainanState = EmptySainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            uhhoState = Soul;
+                            nyoroState = Battle01;
                         }
                         else if (totalLevel == 36)
                         {
                             totalLevel = 37;
-                            jrState = 2;
+                            jrState = SunGlasses;
                             closeSrfuFlg = false;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 2;
-                            nyoroState = 2;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = Soul;
+                            nyoroState = Battle01;
                         }
                     }
                 }

@@ -18,7 +18,7 @@ namespace EldeNex {
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
-            if (jrState == 0) {
+            if (jrState == FirstJr) {
                 if (totalLevel == 1 || totalLevel == 23 || totalLevel == 39) {
                     if (jrLevelFlg01 == false && jrLevelFlg04 == false) {
                         spriteBatch.Draw(jrBack, new Vector2(384, 104), fadeInOutColor);
@@ -74,7 +74,7 @@ namespace EldeNex {
                     spriteBatch.DrawString(font, "さっさと消えな", new Vector2(920, 505), fadeStringColor);
                     spriteBatch.DrawString(font, "このス一パ一スタ一!!", new Vector2(920, 555), fadeStringColor);
                 }
-            } else if (jrState == 1) {
+            } else if (jrState == GlassSun2000) {
                 if (jrLevelFlg01 == false && jrLevelFlg09 == false) {
                     spriteBatch.Draw(jrBack, new Vector2(384, 104), fadeInOutColor);
                     spriteBatch.Draw(jrBasic, new Vector2(384, 104), fadeInOutColor);
@@ -129,7 +129,7 @@ namespace EldeNex {
                         spriteBatch.DrawString(font, "このションベン小僧!!", new Vector2(920, 555), fadePleaseColor);
                     }
                 }
-            } else if (jrState == 2) {
+            } else if (jrState == SunGlasses) {
                 if (jrLevelFlg01 == false && jrKickTime < 1000) {
                     spriteBatch.Draw(jrBack, new Vector2(384, 104), fadeInOutColor);
                     spriteBatch.Draw(jrBasic, new Vector2(384, 104), fadeInOutColor);

@@ -55,7 +55,7 @@ namespace EldeNex
             switch (jrState)
             {
                 // 0回目の時
-                case 0:
+                case FirstJr:
                     {
                         // タイトルから出現するとき
                         if (totalLevel == 1 || totalLevel == 23 || totalLevel == 39)
@@ -159,7 +159,7 @@ namespace EldeNex
                         break;
                     }
                 // 1回目の時
-                case 1:
+                case GlassSun2000:
                     {
                         if (totalLevel == 10)
                         {
@@ -292,7 +292,7 @@ namespace EldeNex
                         }
                         break;
                     }
-                case 2:
+                case SunGlasses:
                     {
                         if (totalLevel == 37)
                         {
@@ -555,11 +555,11 @@ namespace EldeNex
                 changeJrFlg = false;
                 // ジュニアに会う時のみ
                 // ジュニアに会って無視した場合
-                if (jrState == 0)
+                if (jrState == FirstJr)
                 {
                     if (jrExitFlg)
                     {
-                        jrState = 0;
+                        jrState = FirstJr;
                         jrExitFlg = false;
                     }
                     // ジュニアを無視して飲む場合
@@ -572,11 +572,11 @@ namespace EldeNex
                     }
                 }
                 // 赤リュックの情報共有、夜デート
-                if (jrState == 1)
+                if (jrState == GlassSun2000)
                 {
                     if (jrExitFlg)
                     {
-                        jrState = 1;
+                        jrState = GlassSun2000;
                         jrExitFlg = false;
                     }
                     // ジュニアを無視して飲む場合
@@ -594,22 +594,22 @@ namespace EldeNex
                         {
                             totalLevel = 11;
                             // それぞれの名前の状態を歯車昆虫状態にする
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 0;
-                            nyoroState = 0;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = FirstUhho;
+                            nyoroState = FirstNyoro;
                         }
                     }
                 }
                 // オゴられ後万引き
-                if (jrState == 2)
+                if (jrState == SunGlasses)
                 {
                     if (jrExitFlg)
                     {
-                        jrState = 2;
+                        jrState = SunGlasses;
                         jrExitFlg = false;
                         return;
                     }
@@ -617,7 +617,7 @@ namespace EldeNex
 
                     if (jrLevelFlg15)
                     {
-                        jrState = 2;
+                        jrState = SunGlasses;
                         jrKickFlg = false;
                         jrKickTime = 0;
                         jrTime01 = 0;
@@ -661,13 +661,13 @@ namespace EldeNex
                             {
                                 totalLevel = 38;
                                 // それぞれの名前の状態を歯車昆虫状態にする
-                                sainanState = 2;
-                                evilsState = 2;
-                                bmState = 0;
-                                bluzyState = 1;
-                                jBState = 2;
-                                uhhoState = 2;
-                                nyoroState = 2;
+                                sainanState = BandageSainan;
+                                evilsState = RunAndSave;
+                                bmState = Haa;
+                                bluzyState = Kukuku;
+                                jBState = CandyMode01;
+                                uhhoState = Soul;
+                                nyoroState = Battle01;
                             }
                             jrLevelFlg19 = false;
                         }

@@ -68,13 +68,13 @@
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 2;
-                        sainanState = 1;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = EmptyVacancy;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
 
 
 
@@ -84,139 +84,139 @@
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 3;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 4)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 4;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 5)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 5;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
                         bmCandyFlg01 = true;
-                        bluzyState = 1;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        bluzyState = Kukuku;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 6)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 6;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
                         bmCandyFlg07 = true;
-                        bluzyState = 1;
-                        jBState = 1;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        bluzyState = Kukuku;
+                        jBState = FirstCandy;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
 
                     }
                     else if (gameData.saveLevel == 7)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 7;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
                         uhhoChangeString = true;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 8)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 8;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 9)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 9;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 10)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 10;
-                        jrState = 1;
+                        jrState = GlassSun2000;
                         closeSrfuFlg = false;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 11)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 11;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 12)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 12;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 13)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 13;
-                        sainanState = 3;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = Yabaiyo;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
 
 
@@ -224,64 +224,64 @@
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 14;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 15)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 15;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
                         uhhoChangeString = true;
-                        nyoroState = 0;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 16)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 16;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 17)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 17;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
                         bmCandyFlg01 = true;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
 
                     }
                     else if (gameData.saveLevel == 18)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 18;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                         if (bmCandyFlg01 == false)
                         {
                             bmCandyFlg01 = true;
@@ -292,286 +292,286 @@
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 19;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
                         if (bmCandyFlg01 == false)
                         {
                             bmCandyFlg01 = true;
 
                         }
 
-                        nyoroState = 0;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 20)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 20;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
                         if (bmCandyFlg01 == false)
                         {
                             bmCandyFlg01 = true;
 
                         }
-                        nyoroState = 0;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 21)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 21;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = FirstUhho;
                         if (bmCandyFlg01 == false)
                         {
                             bmCandyFlg01 = true;
 
                         }
-                        nyoroState = 0;
+                        nyoroState = FirstNyoro;
 
                     }
                     else if (gameData.saveLevel == 22)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 22;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
                         dokkanFlg = true;
-                        nyoroState = 0;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 23)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 23;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 24)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 24;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 25)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 25;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 26)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 26;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 27)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 27;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 28)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 28;
-                        sainanState = 2;
-                        evilsState = 3;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = Pero;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 29)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 29;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = FirstNyoro;
                     }
                     else if (gameData.saveLevel == 30)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 30;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 31)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 31;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 32)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 32;
-                        sainanState = 3;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 2;
+                        sainanState = Yabaiyo;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 33)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 33;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
-                        nyoroState = 2;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 34)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 34;
-                        sainanState = 4;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 2;
-                        nyoroState = 2;
+                        sainanState = EmptySainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = Soul;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 35)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 35;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 2;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = Soul;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 36)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 36;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 2;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = Soul;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 37)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 37;
-                        jrState = 2;
+                        jrState = SunGlasses;
                         closeSrfuFlg = false;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 2;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = Soul;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 38)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 38;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 2;
-                        nyoroState = 2;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = Soul;
+                        nyoroState = Battle01;
                     }
                     else if (gameData.saveLevel == 39)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 39;
-                        jrState = 0;
-                        sainanState = 2;
-                        evilsState = 0;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 0;
-                        uhhoState = 2;
-                        nyoroState = 3;
+                        jrState = FirstJr;
+                        sainanState = BandageSainan;
+                        evilsState = FirstEvils;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = FirstJB;
+                        uhhoState = Soul;
+                        nyoroState = BaanCandy;
 
                     }
                     else if (gameData.saveLevel == 40)
                     {
                         gameState = State.SeasideMap;
                         totalLevel = 40;
-                        sainanState = 2;
-                        evilsState = 0;
-                        bmState = 0;
-                        bluzyState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = FirstEvils;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
                         jBState = 3;
-                        uhhoState = 2;
+                        uhhoState = Soul;
                         concealedDoorFlg = true;
 
 
@@ -584,7 +584,7 @@
                     {
                         gameState = State.Hermit;
                         totalLevel = 42;
-                        hermitState = 1;
+                        hermitState = Tram2D;
 
                         position = new Vector3(0.0f, 0.5f, 0.0f);
                         angle = 180.0f;
@@ -595,7 +595,7 @@
                     {
                         gameState = State.Hermit;
                         totalLevel = 43;
-                        hermitState = 2;
+                        hermitState = Kuwa;
                         position = new Vector3(-2.0f, 4.5f, 0.0f);
 
                         angle = 0;
@@ -608,7 +608,7 @@
                     {
                         gameState = State.Hermit;
                         totalLevel = 44;
-                        hermitState = 1;
+                        hermitState = Tram2D;
                         position = new Vector3(0.0f, 0.5f, 0.0f);
                         angle = 180.0f;
                         tramNomber = 550;
@@ -618,7 +618,7 @@
                     {
                         gameState = State.Hermit;
                         totalLevel = 45;
-                        hermitState = 2;
+                        hermitState = Kuwa;
                         position = new Vector3(2.0f, 4.5f, 0.0f);
                         angle = 0;
                         angleOld = 0;
@@ -630,7 +630,7 @@
                     {
                         gameState = State.Hermit;
                         totalLevel = 46;
-                        hermitState = 1;
+                        hermitState = Tram2D;
                         position = new Vector3(0.0f, 0.5f, 0.0f);
                         angle = 180.0f;
                         tramNomber = 1000;

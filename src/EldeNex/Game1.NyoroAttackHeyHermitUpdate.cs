@@ -181,14 +181,14 @@ namespace EldeNex
 
 					this.serumBMFlg = false;
 
-					this.jrState = 0;
-					this.sainanState = 2;
-					this.evilsState = 0;
-					this.bmState = 0;
-					this.bluzyState = 0;
-					this.jBState = 0;
-					this.uhhoState = 2;
-					this.nyoroState = 3;
+					this.jrState = FirstJr;
+					this.sainanState = BandageSainan;
+					this.evilsState = FirstEvils;
+					this.bmState = Haa;
+					this.bluzyState = Wahaha;
+					this.jBState = FirstJB;
+					this.uhhoState = Soul;
+					this.nyoroState = BaanCandy;
 				}
 				// 神宮マップでリセットを実行
 				if ( this.totalLevel == 40 )
@@ -224,7 +224,7 @@ namespace EldeNex
 				this.tramLossCount = 0;
 				this.heyDownTime01 = 0;
 
-				this.hermitState = 2;
+				this.hermitState = Kuwa;
 				if ( this.totalLevel == 42 )
 				{
 					this.totalLevel = 43;
@@ -363,7 +363,7 @@ namespace EldeNex
 					this.arrowPosX = 896;
 					this.arrowPosY = 616;
 
-					if ( this.hermitState == 0 )
+					if ( this.hermitState == Normal )
 					{
 						this.gameState = State.SeasideMap;
 					}
@@ -371,11 +371,11 @@ namespace EldeNex
 					{
 						this.gameState = State.Saving;
 					}
-					else if ( this.hermitState == 1 )
+					else if ( this.hermitState == Tram2D )
 					{
 						this.gameState = State.Tram3D;
 					}
-					else if ( this.hermitState == 2 || this.hermitState == 3 )
+					else if ( this.hermitState == Kuwa || this.hermitState == Basic )
 					{
 						this.gameState = State.Underground;
 					}
@@ -384,7 +384,7 @@ namespace EldeNex
 
 			switch ( this.hermitState )
 			{
-				case 0:	// 周回5回目、神宮マップからトンネルにかけて
+				case Normal:	// 周回5回目、神宮マップからトンネルにかけて
 					if ( this.totalLevel == 41 && this.pX5Count <= 3 && !this.hermitLevelFlg01 )
 					{
 						if ( !this.hermitLevelFlg02 )
@@ -410,7 +410,7 @@ namespace EldeNex
 						}
 					}
 					break;
-				case 1:	// 周回6回目、マウンテンマップからガタンゴトン・ニョロトンにかけて
+				case Tram2D:	// 周回6回目、マウンテンマップからガタンゴトン・ニョロトンにかけて
 					if ( this.totalLevel == 42 || this.totalLevel == 44 || this.totalLevel == 46 && ( this.tramLossCount <= 20 || ( 21 <= this.tramLossCount && ( this.hermitRandom == 0 || this.hermitRandom == 1 || this.hermitRandom == 2 ) ) ) )
 					{
 						if ( !this.hermitLevelFlg01 )
@@ -673,7 +673,7 @@ namespace EldeNex
 						}
 					}
 					break;
-				case 2:	// 周回7、8回目・・・ビックリハウスから坂南漢までの行動
+				case Kuwa:	// 周回7、8回目・・・ビックリハウスから坂南漢までの行動
 					if ( this.totalLevel == 43 || this.totalLevel == 45 )
 					{
 						if ( !this.hermitLevelFlg01 )
@@ -786,7 +786,7 @@ namespace EldeNex
 						}
 					}
 					break;
-				case 3:	// 周回7、8回目・・・だるまに進んだ時のバートの行動
+				case Basic:	// 周回7、8回目・・・だるまに進んだ時のバートの行動
 					if ( this.totalLevel == 43 || this.totalLevel == 45 )
 					{
 						if ( !this.hermitLevelFlg01 )
@@ -903,14 +903,14 @@ namespace EldeNex
 				this.hermitLevelFlg02 = false;
 				if ( this.pX5Count == 3 )
 				{
-					this.hermitState = 1;
+					this.hermitState = Tram2D;
 				}
 			}
 			else if ( this.gameState == State.Tram3D )
 			{
 				this.hermitExitFlg = false;
 
-				this.hermitState = 1;
+				this.hermitState = Tram2D;
 
 				if ( this.hermitLevelFlg03 )
 				{

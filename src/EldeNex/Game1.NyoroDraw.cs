@@ -13,7 +13,7 @@ namespace EldeNex {
         private void NyoroDraw(GameTime gameTime) {
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            if (nyoroState == 0 && (nyoroLevelFlg01 == false)) {
+            if (nyoroState == FirstNyoro && (nyoroLevelFlg01 == false)) {
                 spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);
                 spriteBatch.Draw(nyoroBasic, new Vector2(384, 360), fadeInOutColor);
                 if (attackFlg == false) {
@@ -107,7 +107,7 @@ namespace EldeNex {
                 }
             }
 
-            if (nyoroState == 1) {
+            if (nyoroState == HelpEvilsNyoro) {
                 if (totalLevel == 1 || totalLevel == 2 || totalLevel == 3 || totalLevel == 4 || totalLevel == 5 || totalLevel == 6 || totalLevel == 7) {
                     if (nyoroLevelFlg01 == false) {
                         spriteBatch.Draw(UGEvils, new Vector2(320, 104), fadeInOutColor);
@@ -186,7 +186,7 @@ namespace EldeNex {
                 }
             }
 
-            if (nyoroState == 2) {
+            if (nyoroState == Battle01) {
                 if (nyoroLevelFlg01 == false) {
                     spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);
                     if (bowTime01 < 1400) {
@@ -349,7 +349,7 @@ namespace EldeNex {
                         spriteBatch.DrawString(font, "いざ覚悟!!", new Vector2(920, 405), fadeStringColor);
                     }
                 }
-            } else if (nyoroState == 3) {
+            } else if (nyoroState == BaanCandy) {
                 spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);
                 spriteBatch.Draw(jCBasic, new Vector2(450, 360), fadeInOutColor);
                 if (bowTime01 > 100) {

@@ -55,7 +55,7 @@ namespace EldeNex
             switch (nyoroState)
             {
                 /*最低限必要な回数「舗装を削って穴が掘れる」を4回捜索したら開始*/
-                case 0:
+                case FirstNyoro:
                     if (totalLevel <= 30)
                     {
                         if (!nyoroLevelFlg01)
@@ -164,14 +164,14 @@ namespace EldeNex
 
                                 if (fadeStringTime == 0)
                                 {
-                                    nyoroState = 1;
+                                    nyoroState = HelpEvilsNyoro;
                                 }
                             }
                         }
                     }
                     break;
                 /*「舗装を削って穴が掘れる」を4回以上捜索してたらこっち*/
-                case 1:
+                case HelpEvilsNyoro:
                     if (totalLevel <= 40)
                     {
                         if (!nyoroLevelFlg01)
@@ -202,7 +202,7 @@ namespace EldeNex
                     }
                     break;
                 /*読者お便り27号が読めたら開始*/
-                case 2:
+                case Battle01:
                     if (totalLevel == 30 || totalLevel == 31 || totalLevel == 32 ||
                         totalLevel == 33 || totalLevel == 34 || totalLevel == 35 ||
                          totalLevel == 36 || totalLevel == 37 || totalLevel == 38)
@@ -306,7 +306,7 @@ namespace EldeNex
                                 flashFlg = true;
                                 if (fadePleaseTime == 0)
                                 {
-                                    nyoroState = 1;
+                                    nyoroState = HelpEvilsNyoro;
                                 }
                             }
 
@@ -573,7 +573,7 @@ namespace EldeNex
                     }
                     break;
                 /*名探偵優月莉都雄ごっこ開始*/
-                case 3:
+                case BaanCandy:
                     if (totalLevel == 39)
                     {
                         if (!nyoroLevelFlg01)
@@ -757,7 +757,7 @@ namespace EldeNex
 
                 if (totalLevel <= 29)
                 {
-                    nyoroState = 0;
+                    nyoroState = FirstNyoro;
 
                     nyoroLevelFlg03 = false;
                     nyoroLevelFlg04 = false;
@@ -778,12 +778,12 @@ namespace EldeNex
                         {
                             /*モーツァルクに会いに行く等*/
                             totalLevel = 2;
-                            sainanState = 1;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 1;
-                            uhhoState = 0;
+                            sainanState = EmptyVacancy;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = FirstCandy;
+                            uhhoState = FirstUhho;
                         }
                     }
                     /*殉職して舞う大事な事*/
@@ -793,12 +793,12 @@ namespace EldeNex
                         {
                             /*ひと段落ついても舞い込む大事な事*/
                             totalLevel = 24;
-                            sainanState = 2;
-                            evilsState = 2;
-                            bmState = 0;
-                            bluzyState = 1;
-                            jBState = 2;
-                            uhhoState = 1;
+                            sainanState = BandageSainan;
+                            evilsState = RunAndSave;
+                            bmState = Haa;
+                            bluzyState = Kukuku;
+                            jBState = CandyMode01;
+                            uhhoState = EndUhho;
                         }
                     }
                 }
@@ -806,7 +806,7 @@ namespace EldeNex
                         totalLevel == 33 || totalLevel == 34 || totalLevel == 35 ||
                          totalLevel == 36 || totalLevel == 37)
                 {
-                    nyoroState = 2;
+                    nyoroState = Battle01;
 
                     nyoroLevelFlg06 = false;
                     nyoroLevelFlg07 = false;
@@ -823,12 +823,12 @@ namespace EldeNex
                     {
                         /*メロンミルク本格リターンズ*/
                         totalLevel = 31;
-                        sainanState = 2;
-                        evilsState = 2;
-                        bmState = 0;
-                        bluzyState = 1;
-                        jBState = 2;
-                        uhhoState = 1;
+                        sainanState = BandageSainan;
+                        evilsState = RunAndSave;
+                        bmState = Haa;
+                        bluzyState = Kukuku;
+                        jBState = CandyMode01;
+                        uhhoState = EndUhho;
                     }
 
                     if (totalLevel == 37)
@@ -851,7 +851,7 @@ namespace EldeNex
                     attackFlg = false;
                     nyoroStopCueFlg = false;
 
-                    nyoroState = 2;
+                    nyoroState = Battle01;
 
                     if (nyoroLevelFlg09)
                     {
@@ -884,12 +884,12 @@ namespace EldeNex
                     {
                         /*メロンミルク本格リターンズ完!!*/
                         totalLevel = 40;
-                        sainanState = 2;
-                        evilsState = 0;
-                        bmState = 0;
-                        bluzyState = 0;
+                        sainanState = BandageSainan;
+                        evilsState = FirstEvils;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
                         jBState = 3;
-                        uhhoState = 2;
+                        uhhoState = Soul;
                     }
 
                     nyoroLevelFlg13 = false;

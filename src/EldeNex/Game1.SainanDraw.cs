@@ -22,7 +22,7 @@ namespace EldeNex
 
             spriteBatch.Draw(vacancyBack, new Vector2(64f * 6, 64f * 1 + 40f), fadeInOutColor);
 
-            if (sainanState == 0)
+            if (sainanState == Nanjyakorya)
             {
                 if (sainanLevelFlg01 == false)
                 {
@@ -198,7 +198,7 @@ namespace EldeNex
                 }
             }
 
-            if (sainanState == 1)
+            if (sainanState == EmptyVacancy)
             {
                 if (sainanLevelFlg01 == false)
                 {
@@ -207,7 +207,7 @@ namespace EldeNex
                 }
             }
 
-            if (sainanState == 2)
+            if (sainanState == BandageSainan)
             {
                 if (sainanLevelFlg01 == false)
                 {
@@ -291,7 +291,7 @@ namespace EldeNex
                 }
             }
 
-            if (sainanState == 3)
+            if (sainanState == Yabaiyo)
             {
                 if (sainanLevelFlg01 == false)
                 {
@@ -444,7 +444,7 @@ namespace EldeNex
                 }
             }
 
-            if (sainanState == 4)
+            if (sainanState == EmptySainan)
             {
                 if (totalLevel == 14 || totalLevel == 15 ||
                     totalLevel == 16 || totalLevel == 17 ||

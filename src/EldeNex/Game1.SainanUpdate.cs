@@ -51,7 +51,7 @@ namespace EldeNex
         switch (this.sainanState)
         {
             // ことのは椎菜
-            case 0:
+            case Nanjyakorya:
             if (totalLevel == 1)
                 {
                     // もし、ステージが終わっていなければ実行される
@@ -310,7 +310,7 @@ namespace EldeNex
                 break;
 
             // ジャンプゲー
-            case 1:
+            case EmptyVacancy:
                 if (totalLevel == 1 || totalLevel == 2)
                 {
                     if (!sainanLevelFlg01)
@@ -351,7 +351,7 @@ namespace EldeNex
                 break;
 
             // 通常ステージ
-            case 2:
+            case BandageSainan:
                 if (totalLevel == 3 ||
                     totalLevel == 4 ||
                     totalLevel == 5 ||
@@ -460,7 +460,7 @@ namespace EldeNex
                 break;
 
             // 神様ステージ
-            case 3:
+            case Yabaiyo:
                 if (totalLevel == 13 || totalLevel == 32)
                 {
                     if (!sainanLevelFlg01)
@@ -727,7 +727,7 @@ namespace EldeNex
                 break;
 
             // 問題ステージ
-            case 4:
+            case EmptySainan:
                 if (totalLevel == 14)
                 {
                     if (!sainanLevelFlg01)
@@ -829,39 +829,39 @@ namespace EldeNex
 
             {
                 // もし、「00. うわぁ〜ん」なら実行される
-                if (sainanState == 0)
+                if (sainanState == Nanjyakorya)
                 {
                     if (sainanExitFlg)
                     {
-                        this.sainanState = 0;
+                        this.sainanState = Nanjyakorya;
                         sainanExitFlg = false;
                     }
                     else
                     {
-                        this.sainanState = 1;
+                        this.sainanState = EmptyVacancy;
                         sainanLevelFlg09 = false;
                         sainanTime01 = 0;
                         sainanLevelFlg02 = false;
                     }
                 }
                 // もし、「01. ジャンプゲー」なら実行される
-                else if (sainanState == 1)
+                else if (sainanState == EmptyVacancy)
                 {
                     sainanLevelFlg11 = false;
                     sainanLevelFlg02 = false;
-                    this.sainanState = 1;
+                    this.sainanState = EmptyVacancy;
                 }
                 // もし、「02. ステージ3からステージ11、ステージ21からステージ38」なら実行される
-                else if (sainanState == 2)
+                else if (sainanState == BandageSainan)
                 {
                     if (sainanExitFlg && !sainanLevelFlg12)
                     {
-                        this.sainanState = 2;
+                        this.sainanState = BandageSainan;
                         sainanExitFlg = false;
                     }
                     else if (sainanExitFlg && sainanLevelFlg12)
                     {
-                        this.sainanState = 2;
+                        this.sainanState = BandageSainan;
                         sainanExitFlg = false;
 
                         sainanLevelFlg12 = false;
@@ -869,22 +869,22 @@ namespace EldeNex
                         if (totalLevel == 3)
                         {
                             totalLevel = 4;
-                            this.evilsState = 2;
-                            this.bmState = 0;
-                            this.bluzyState = 0;
-                            this.jBState = 1;
-                            this.uhhoState = 0;
-                            this.nyoroState = 0;
+                            this.evilsState = RunAndSave;
+                            this.bmState = Haa;
+                            this.bluzyState = Wahaha;
+                            this.jBState = FirstCandy;
+                            this.uhhoState = FirstUhho;
+                            this.nyoroState = FirstNyoro;
                         }
                         else if (totalLevel == 18)
                         {
                             totalLevel = 19;
-                            this.evilsState = 2;
-                            this.bmState = 0;
-                            this.bluzyState = 1;
-                            this.jBState = 2;
-                            this.uhhoState = 0;
-                            this.nyoroState = 0;
+                            this.evilsState = RunAndSave;
+                            this.bmState = Haa;
+                            this.bluzyState = Kukuku;
+                            this.jBState = CandyMode01;
+                            this.uhhoState = FirstUhho;
+                            this.nyoroState = FirstNyoro;
                             if (!bmCandyFlg01)
                             {
                                 bmCandyFlg01 = true;
@@ -893,21 +893,21 @@ namespace EldeNex
                         else if (totalLevel == 35)
                         {
                             totalLevel = 36;
-                            this.evilsState = 2;
-                            this.bmState = 0;
-                            this.bluzyState = 1;
-                            this.jBState = 2;
-                            this.uhhoState = 2;
-                            this.nyoroState = 2;
+                            this.evilsState = RunAndSave;
+                            this.bmState = Haa;
+                            this.bluzyState = Kukuku;
+                            this.jBState = CandyMode01;
+                            this.uhhoState = Soul;
+                            this.nyoroState = Battle01;
                         }
                     }
                 }
                 // もし、「03. 神様のステージ13、セキセイインコ大戦ステージ18で」なら実行される
-                else if (sainanState == 3)
+                else if (sainanState == Yabaiyo)
                 {
                     if (sainanExitFlg)
                     {
-                        this.sainanState = 3;
+                        this.sainanState = Yabaiyo;
                         sainanExitFlg = false;
                     }
                     else
@@ -919,7 +919,7 @@ namespace EldeNex
                             {
                                 if (!sainanLevelFlg17 || !sainanLevelFlg18)
                                 {
-                                    this.sainanState = 3;
+                                    this.sainanState = Yabaiyo;
                                     sainanLevelFlg13 = false;
                                     sainanLevelFlg14 = false;
                                     if (sainanLevelFlg15)
@@ -968,7 +968,7 @@ namespace EldeNex
 
                         if ((sainanLevelFlg17 || sainanLevelFlg18 || sainanLevelFlg19) && sainanLevelFlg14)
                         {
-                            this.sainanState = 4;
+                            this.sainanState = EmptySainan;
                             sainanLevelFlg13 = false;
                             sainanLevelFlg14 = false;
                             if (sainanLevelFlg15)
@@ -1018,45 +1018,45 @@ namespace EldeNex
                             if (totalLevel == 14 && !biriBiriFlg)
                             {
                                 totalLevel = 15;
-                                this.evilsState = 2;
-                                this.bmState = 0;
-                                this.bluzyState = 1;
-                                this.jBState = 2;
-                                this.uhhoState = 0;
+                                this.evilsState = RunAndSave;
+                                this.bmState = Haa;
+                                this.bluzyState = Kukuku;
+                                this.jBState = CandyMode01;
+                                this.uhhoState = FirstUhho;
                                 this.uhhoChangeString = true;
-                                this.nyoroState = 0;
+                                this.nyoroState = FirstNyoro;
                             }
                             else if (totalLevel == 32)
                             {
                                 totalLevel = 33;
-                                this.evilsState = 2;
-                                this.bmState = 0;
-                                this.bluzyState = 1;
-                                this.jBState = 2;
-                                this.uhhoState = 1;
-                                this.nyoroState = 2;
+                                this.evilsState = RunAndSave;
+                                this.bmState = Haa;
+                                this.bluzyState = Kukuku;
+                                this.jBState = CandyMode01;
+                                this.uhhoState = EndUhho;
+                                this.nyoroState = Battle01;
                             }
                         }
                     }
                 }
                 // もし、「04. 椎菜御使いゲー図鑑目的は何だか、分かる?」なら実行される
-                else if (sainanState == 4)
+                else if (sainanState == EmptySainan)
                 {
                     if (sainanExitFlg)
                     {
-                        this.sainanState = 4;
+                        this.sainanState = EmptySainan;
                         sainanExitFlg = false;
 
                         if (totalLevel == 14 && !biriBiriFlg)
                         {
                             totalLevel = 15;
-                            this.evilsState = 2;
-                            this.bmState = 0;
-                            this.bluzyState = 1;
-                            this.jBState = 2;
-                            this.uhhoState = 0;
+                            this.evilsState = RunAndSave;
+                            this.bmState = Haa;
+                            this.bluzyState = Kukuku;
+                            this.jBState = CandyMode01;
+                            this.uhhoState = FirstUhho;
                             this.uhhoChangeString = true;
-                            this.nyoroState = 0;
+                            this.nyoroState = FirstNyoro;
                         }
                     }
                 }

@@ -21,7 +21,7 @@ namespace EldeNex
         {
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            if (syuruState == 0 && syuruLevelFlg01 == false)
+            if (syuruState == Snake && syuruLevelFlg01 == false)
             {
                 if (syuruTime <= 70)
                     spriteBatch.Draw(syuru01, new Vector2(576.0f, 360.0f), Color.White);
@@ -52,7 +52,7 @@ namespace EldeNex
                 if (syuruLevelFlg02 == true || syuruLevelFlg03 == true)
                     spriteBatch.DrawString(font, "血清を使った", new Vector2(575.0f, 615.0f), fadeHelpColor);
             }
-            if (syuruState == 1)
+            if (syuruState == HelpEvilsSyuru)
             {
                 if (totalLevel == 1 || totalLevel == 2 || totalLevel == 3 || totalLevel == 4 || totalLevel == 5 || totalLevel == 6
                     || totalLevel == 7)

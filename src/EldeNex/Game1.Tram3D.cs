@@ -432,7 +432,7 @@ namespace EldeNex
             else if (gameState == State.Ending)
             {
                 tramStopCueFlg = false;
-                endingState = 0;
+                endingState = treasure;
             }
 
 

@@ -21,7 +21,7 @@ namespace EldeNex {
             /*2D描画開始*/
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 /*0以備考。1予備考。2備考。*/
-                if(uhhoState == 0 && uhhoLevelFlg01 == false) {                                            //uhhoStateが0 && uhhoLevelFlg01がfalse時
+                if(uhhoState == FirstUhho && uhhoLevelFlg01 == false) {                                            //uhhoStateが0 && uhhoLevelFlg01がfalse時
                     spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                       //描画。
                     spriteBatch.Draw(uhhoArmShadow, new Vector2(512, 552), fadeInOutColor);                //描画。
                     spriteBatch.Draw(uhhoBasic, new Vector2(384, 360), fadeInOutColor);                    //描画。
@@ -127,7 +127,7 @@ namespace EldeNex {
                         }
                     }
                 }
-                if(uhhoState == 1) {                                                                       //uhhoStateが1時
+                if(uhhoState == EndUhho) {                                                                       //uhhoStateが1時
                     if(totalLevel == 22 || totalLevel == 23 || totalLevel == 24) {                         //ステージが22 || 23 || 24時
                         spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                   //描画。
                         if(dokkanFlg == true) {                                                            //dokkanFlgがtrue時
@@ -141,7 +141,7 @@ namespace EldeNex {
                         spriteBatch.Draw(graveSleepString, new Vector2(640, 104), fadeInOutColor);         //描画。
                     }
                 }
-                if(uhhoState == 2) {                                                                       //uhhoStateが2時
+                if(uhhoState == Soul) {                                                                       //uhhoStateが2時
                     spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                       //描画。
                     spriteBatch.Draw(graveBasic, new Vector2(512, 104), fadeInOutColor);                   //描画。
                     if(totalLevel == 40) {                                                                 //ステージが40時
@@ -225,7 +225,7 @@ namespace EldeNex {
         /// <param name="gameTime">アプリケーションの時間を指定する、<see cref="GameTime"/>のスナップショット</param>
         void SyuruSyuruUpdate(GameTime gameTime) {
             switch(syuruState) {                                                                         //syuruStateの値で分岐
-                case 0:                                                                                  //0時
+                case Snake:                                                                                  //0時
                     if(syuruLevelFlg01 == false && syuruLevelFlg02 == false) {                           //syuruLevelFlg01がfalse && syuruLevelFlg02がfalse時
                         fadeStringFlg = false;                                                           //変数fadeStringFlgにfalseを代入。
                         syuruTime += gameTime.ElapsedGameTime.Milliseconds;                              //変数syuruTimeに前フレームからの経過時間を足して代入。
@@ -269,11 +269,11 @@ namespace EldeNex {
                         fadeStringFlg = true;                                                            //変数fadeStringFlgにtrueを代入。
                         flashFlg = true;                                                                 //変数flashFlgにtrueを代入。
                         if(fadeStringTime == 0) {                                                        //変数fadeStringTimeが0時
-                            syuruState = 1;                                                              //変数syuruStateに1を代入。
+                            syuruState = HelpEvilsSyuru;                                                              //変数syuruStateに1を代入。
                         }
                     }
                     break;
-                case 1:                                                                                  //1時
+                case HelpEvilsSyuru:                                                                                  //1時
                     if(syuruLevelFlg01 == false && syuruLevelFlg04 == false) {                           //変数syuruLevelFlg01がfalse && 変数syuruLevelFlg04がfalse時
                         fadeInOutFlg = false;                                                            //変数fadeInOutFlgにfalseを代入。
                         if(fadeInOutTime == 255) {                                                       //変数fadeInOutTimeが255 時
@@ -302,7 +302,7 @@ namespace EldeNex {
                     cue03.Stop(AudioStopOptions.AsAuthored);                                             //現在再生中のサウンドを停止。
                 }
                 cue03 = null;                                                                            //cue03にnullを代入。
-                if(syuruState == 0) {
+                if(syuruState == Snake) {
                     if(jBReSyuruFlg == false && bluzyReSyuruFlg == false && bmReSyuruFlg == false) {     //どれもfalst時
                         angle = 90;
                         angleOld = 90;
@@ -328,7 +328,7 @@ namespace EldeNex {
                         warkOldX = -6;
                         warkOldZ = -4;
                     }
-                    syuruState = 0;                                                                      //変数syuruStateに0を代入。
+                    syuruState = Snake;                                                                      //変数syuruStateに0を代入。
                     syuruTime = 0;                                                                       //変数syuruTimeに0を代入。
                     serumSyurFlg = false;                                                                //変数serumSyurFlgにfalseを代入。
                     serumBMFlg = false;                                                                  //変数serumBMFlgにfalseを代入。
@@ -337,13 +337,13 @@ namespace EldeNex {
                     if(totalLevel == 37 && closeSrfuFlg == true) {                                       //totalLevelが37 &&  closeSrfuFlgがtrue時
                         closeSrfuFlg = false;                                                            //変数closeSrfuFlgにfalseを代入。
                     }
-                } else if(syuruState == 1) {
+                } else if(syuruState == HelpEvilsSyuru) {
                     angle = 0;                                                                           //変数angleに0を代入。
                     angleOld = 0;                                                                        //変数angleOldに0を代入。
                     position = new Vector3(0.0f, 0.5f, 0);                                               //変数positionに新しくVector3を作り、渡した引数を代入。
                     warkOldX = 0;                                                                        //変数warkOldXに0を代入。
                     warkOldZ = 0;                                                                        //変数warkOldZに0を代入。
-                    syuruState = 0;                                                                      //変数syuruStateに0を代入。
+                    syuruState = Snake;                                                                      //変数syuruStateに0を代入。
                     syuruLevelFlg04 = false;                                                             //変数syuruLevelFlg04にfalseを代入。
                     syuruLevelFlg05 = false;                                                             //変数syuruLevelFlg05にfalseを代入。
                     syuruTime = 0;                                                                       //変数syuruTimeに0を代入。

@@ -612,7 +612,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                hermitState = 3;
+                hermitState = Basic;
                 basicStringFlg01 = true;
                 angleFlg = true;
             }
@@ -621,7 +621,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                hermitState = 2;
+                hermitState = Kuwa;
                 kuwaStringFlg01 = true;
                 angleFlg = true;
             }
@@ -630,7 +630,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                friendState = 0;
+                friendState = UgEvils;
                 angleFlg = true;
             }
             else if (ugLevelFlg04 == true)
@@ -638,7 +638,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                hermitState = 2;
+                hermitState = Kuwa;
                 kuwaStringFlg02 = true;
                 angleFlg = true;
             }
@@ -647,7 +647,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                hermitState = 3;
+                hermitState = Basic;
                 basicStringFlg02 = true;
                 angleFlg = true;
             }
@@ -656,7 +656,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                friendState = 1;
+                friendState = UgSoul;
                 angleFlg = true;
             }
             else if (ugLevelFlg07 == true)
@@ -668,12 +668,12 @@ namespace EldeNex
 
                 if (totalLevel == 45)
                 {
-                    hermitState = 2;
+                    hermitState = Kuwa;
                     goToTram3DFlg = true;
                 }
                 else
                 {
-                    hermitState = 1;
+                    hermitState = Tram2D;
                 }
             }
             else if (cloudChangeFlg == true)
@@ -688,7 +688,7 @@ namespace EldeNex
                 ugCueFlg = true;
                 fadeInOutFlg = true;
                 flashFlg = true;
-                hermitState = 1;
+                hermitState = Tram2D;
                 angleFlg = true;
             }
             #endregion

@@ -640,14 +640,14 @@ namespace EldeNex {
                     //最初のスタートの時だけlevelを1にする
                     if (totalLevel == 0) {
                         totalLevel = 1;
-                        jrState = 0;
-                        sainanState = 0;
-                        evilsState = 0;
-                        bmState = 0;
-                        bluzyState = 0;
-                        jBState = 0;
-                        uhhoState = 0;
-                        nyoroState = 0;
+                        jrState = FirstJr;
+                        sainanState = Nanjyakorya;
+                        evilsState = FirstEvils;
+                        bmState = Haa;
+                        bluzyState = Wahaha;
+                        jBState = FirstJB;
+                        uhhoState = FirstUhho;
+                        nyoroState = FirstNyoro;
                     }
                 }
             }
