@@ -8,8 +8,7 @@ namespace EldeNex
 {
     public partial class Game1 : Game
     {
-        // CloudEntrance
-        #region CloudEntranceUpdate
+        #region CloudUpdate and CloudDraw
         private void CloudUpdate(GameTime gameTime)
         {
             // フェードアウト終了
@@ -593,7 +592,6 @@ namespace EldeNex
         }
         #endregion
 
-        // Ending
         #region EndingUpdate
         private void EndingUpdate(GameTime gameTime)
         {

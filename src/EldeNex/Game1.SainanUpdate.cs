@@ -23,7 +23,7 @@ namespace EldeNex
         // ボリュームをフェードアウトさせる
         VolumeFadeOut(gameTime);
 
-            // もし、volumeCueが0になっていれば、椎菜の歌と音を止め、マニュアルのトップページに行く
+            // もし、volumeCueが0になっていれば、曲を止め、海岸エリアに戻る
             if (volumeCue == 0.0f)
             {
                 // もしsainanCueで絶賛再生
@@ -50,7 +50,7 @@ namespace EldeNex
 
         switch (this.sainanState)
         {
-            // ことのは椎菜
+            // サイナン ステート0
             case Nanjyakorya:
             if (totalLevel == 1)
                 {
@@ -73,7 +73,7 @@ namespace EldeNex
                                 // もし、Bボタンを押したら実行される (条件分岐)
                                 if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
                                 {
-                                    // 椎菜 ステート反映フラグ ON
+                                    // サイナン ステート反映フラグ ON
                                     sainanExitFlg = true;
                                 }
                                 // もし、Aボタンを押したら実行される (条件分岐)
@@ -404,7 +404,7 @@ namespace EldeNex
                                     // もし、Bボタンを押したら実行される (条件分岐)
                                     if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
                                     {
-                                        // 椎菜 ステート反映フラグ ON
+                                        // サイナン ステート反映フラグ ON
                                         sainanExitFlg = true;
                                     }
                                     // もし、Aボタンを押したら実行される (条件分岐)
@@ -480,7 +480,7 @@ namespace EldeNex
                                 // もし、Bボタンを押したら実行される (条件分岐)
                                 if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
                                 {
-                                    // 椎菜 ステート反映フラグ ON
+                                    // サイナン ステート反映フラグ ON
                                     sainanExitFlg = true;
                                 }
                                 // もし、Aボタンを押したら実行される (条件分岐)
@@ -492,7 +492,7 @@ namespace EldeNex
                             }
                         }
 
-                        // もし、椎菜終了フラグがtrueなら実行される
+                        // もし、サイナン終了フラグがtrueなら実行される
                         if  (sainanExitFlg)
                         {
                             fadeInOutFlg = true;
@@ -748,7 +748,7 @@ namespace EldeNex
                             // もし、Bボタンを押したら実行される (条件分岐)
                             if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
                             {
-                                // 椎菜 ステート反映フラグ ON
+                                // サイナン ステート反映フラグ ON
                                 sainanExitFlg = true;
                             }
                             // もし、アイテム1の矢印の時にゲームパッドAボタンを押したら実行される (条件分岐)
@@ -769,7 +769,7 @@ namespace EldeNex
                             biriBiriFlg = false;
                         }
                     }
-                    // もし、椎菜終了フラグがオンなら実行される
+                    // もし、サイナン終了フラグがオンなら実行される
                     if (sainanExitFlg)
                     {
                         fadeInOutFlg = true;
@@ -799,7 +799,7 @@ namespace EldeNex
                             // もし、Bボタンを押したら実行される (条件分岐)
                             if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
                             {
-                                // 椎菜 ステート反映フラグ ON
+                                // サイナン ステート反映フラグ ON
                                 sainanExitFlg = true;
                             }
                         }
@@ -1039,7 +1039,7 @@ namespace EldeNex
                         }
                     }
                 }
-                // もし、「04. 椎菜御使いゲー図鑑目的は何だか、分かる?」なら実行される
+                // もし、サイナン ステート4なら実行される
                 else if (sainanState == EmptySainan)
                 {
                     if (sainanExitFlg)

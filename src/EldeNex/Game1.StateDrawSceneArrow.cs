@@ -23,20 +23,20 @@ namespace EldeNex
             Saving,             //セーブ中
             Opening,            //オープニング画面
             SeasideMap,         //海岸エリア
-            Jr,                 //Jr.との戦闘
-            Sainan,             //Saiinan.との戦闘
-            Evils,              //マスキーとヒップたちとの戦闘
-            BananaMama,         //バナナママとの戦闘
-            Bluzy,              //Bluzyとの戦闘
-            JhonneyB,           //Jhonney B.との戦闘
-            Uhho,               //マスキーとヒップとの戦闘
-            Nyoro,              //Nyoroとの戦闘
-            SyuruSyuru,         //Sシュルスシュルスキーとの戦闘
-            Hey,                //Mr.Heyとの戦闘
-            Hermit,             //はぐれクラフトの中の人との戦闘
-            Tram3D,             //３Ｄトラムディビジョン
+            Jr,                 //ジュニア
+            Sainan,             //サイナン
+            Evils,              //エビルス
+            BananaMama,         //バナナママ
+            Bluzy,              //ブルージー
+            JhonneyB,           //ジョニービー
+            Uhho,               //ウッホ
+            Nyoro,              //ニョロ
+            SyuruSyuru,         //シュルシュル（蛇に噛まれた）
+            Hey,                //ヘイ（よくやった）
+            Hermit,             //仙人
+            Tram3D,             //トロッコ
             Underground,        //ダンジョン
-            Friend,             //公園の友達
+            Friend,             //ダンジョンで会う友達
             Cloud,              //雲の上
             Ending,             //エンディング
         }

@@ -16,7 +16,7 @@ namespace EldeNex
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-        #region Sーレンメソッド
+        #region シュルシュルメソッド
         private void SyuruSyuruDraw(GameTime gameTime)
         {
             GraphicsDevice.Clear(Color.Black);

@@ -218,7 +218,7 @@ namespace EldeNex {
             spriteBatch.End();
         }
         #endregion
-        #region シュルフノールナメソッド
+        #region シュルシュルメソッド
         /// <summary>
         /// このメソッドは、シュルフノールナを更新処理します。
         /// </summary>

@@ -144,75 +144,75 @@ namespace EldeNex {
                 case State.Opening: 
                     OpeningUpdate(gameTime);
                     break;
-                //くらやみの市街地
+                //海岸エリア
                 case State.SeasideMap: 
                     SeasideMapUpdate(gameTime);
                     break;
-                //じいさんだー！
+                //ジュニア
                 case State.Jr: 
                     JrUpdate(gameTime);
                     break;
-                //お坊さんがやってきた
+                //サイナン
                 case State.Sainan:
                     SainanUpdate(gameTime);
                     break;
-                //アッブナーイ！ハイキックだ！
+                //エビルス
                 case State.Evils:
                     EvilsUpdate(gameTime);
                     break;
-                //セーブだセーブ
+                //セーブ
                 case State.Saving:
                     SavingUpdate();
                     break;
-                //ロードだロード
+                //ロード
                 case State.Loading: 
                     LoadingUpdate();
                     break;
-                //無料の「バナナじゃないでぇ。ママですよぉ」
+                //バナナママ
                 case State.BananaMama: 
                     BananamamaUpdate(gameTime);
                     break;
-                //逃げた場所の始まり
+                //ブルージー
                 case State.Bluzy:
                     BluzyUpdate(gameTime);
                     break;
-                //逃げた場所の入り口
+                //ジョニービー
                 case State.JhonneyB:
                     JhonneyBUpdate(gameTime);
                     break;
-                //「お、おぅ・・・」
+                //ウッホ
                 case State.Uhho:
                      UhhoUpdate(gameTime);
                     break;
-                //逃げるんです！
+                //シュルシュル（蛇に噛まれた）
                 case State.SyuruSyuru:
                     SyuruSyuruUpdate(gameTime);
                     break;
-                //「ねぇねぇ・・・」
+                //ニョロ
                 case State.Nyoro:
                     NyoroUpdate(gameTime);
                     break;
-                //ハエ
+                //ヘイ（よくやった）
                 case State.Hey: 
                     HeyUpdate(gameTime);
                     break;
-                //敵と戦う
+                //仙人
                 case State.Hermit:
                     HermitUpdate(gameTime);
                     break;
-                //電車が上空から来る
+                //トロッコ
                 case State.Tram3D: 
                     Tram3DUpdate(gameTime);
                     break;
-                //地下の時のゲーム画面
+                //ダンジョン
                 case State.Underground: 
                     UndergroundUpdate(gameTime);
                     break;
-                //一緒に最初から来た人に会える操作
+                //ダンジョンで会う友達
                 case State.Friend: 
                     FriendUpdate(gameTime);
                     break;
-                //空に飛んでいける操作
+                //雲の上
                 case State.Cloud:
                     CloudUpdate(gameTime);
                     break;
