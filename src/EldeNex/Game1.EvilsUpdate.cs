@@ -16,7 +16,7 @@ namespace EldeNex
     {
         #region 全シーン
         /// <summary>
-        /// 障害物のUpdateでの動き
+        /// エビルスの更新処理
         /// </summary>
         void EvilsUpdate(GameTime gameTime)
         {

@@ -12,7 +12,7 @@ namespace EldeNex {
     public partial class Game1 : Game {
         #region JrDraw
         /// <summary>
-        /// 57.ジュニア
+        /// ジュニア
         /// </summary>
         void JrDraw(GameTime gameTime) {
             GraphicsDevice.Clear(Color.Black);
@@ -243,7 +243,7 @@ namespace EldeNex {
         #endregion
 
         /// <summary>
-        /// 50.キック(ジュニア)
+        /// キック(ジュニア)
         /// </summary>
         void JrKickDraw(GameTime gameTime) {
             if (jrKickFlg == true) {
@@ -290,7 +290,7 @@ namespace EldeNex {
         }
 
         /// <summary>
-        /// 51.舌(ジュニア)
+        /// 舌(ジュニア)
         /// </summary>
         void JrTongueDraw(GameTime gameTime) {
             jrTongueTime += gameTime.ElapsedGameTime.Milliseconds;

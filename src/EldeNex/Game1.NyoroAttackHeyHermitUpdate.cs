@@ -12,7 +12,7 @@ namespace EldeNex
     {
 		private void NyoroTongueTailDraw( GameTime gameTime )
 		{
-			tonguTailTime += ( int )gameTime.ElapsedGameTime.Milliseconds;
+			tonguTailTime += gameTime.ElapsedGameTime.Milliseconds;
 			if ( 360 <= tonguTailTime )
 			{
 				tonguTailTime = 0;
@@ -39,7 +39,7 @@ namespace EldeNex
 		{
 			if ( this.attackFlg )
 			{
-				this.attackTime += ( int )gameTime.ElapsedGameTime.Milliseconds;
+				this.attackTime += gameTime.ElapsedGameTime.Milliseconds;
 				if ( 3200 <= this.attackTime )
 				{
 					this.attackTime = 3200;
@@ -104,7 +104,7 @@ namespace EldeNex
 				this.cue04.Play();
 			}
 
-			this.heyTime += ( int )gameTime.ElapsedGameTime.Milliseconds;
+			this.heyTime += gameTime.ElapsedGameTime.Milliseconds;
 			if ( 9000 <= this.heyTime )
 			{
 				this.heyTime = 9000;
@@ -286,45 +286,45 @@ namespace EldeNex
 			{
 				if ( this.totalLevel == 40 || this.totalLevel == 44 || this.totalLevel == 47 )
 				{
-					this.spriteBatch.Draw( this.hey02, new Vector2( 750f, ( float )( 208 + this.heyDownTime01 ) ), Color.White );
+					this.spriteBatch.Draw( this.hey02, new Vector2( 750f, 208 + this.heyDownTime01 ), Color.White );
 				}
 				else
 				{
-					this.spriteBatch.Draw( this.hey01, new Vector2( 750f, ( float )( 208 + this.heyDownTime01 ) ), Color.White );
+					this.spriteBatch.Draw( this.hey01, new Vector2( 750f, 208 + this.heyDownTime01 ), Color.White );
 				}
 			}
 
 			if ( 4450 < this.heyTime )
 			{
-				this.spriteBatch.Draw( this.hey03, new Vector2( 425f, ( float )( 208 + this.heyDownTime01 ) ), Color.White );
+				this.spriteBatch.Draw( this.hey03, new Vector2( 425f, 208 + this.heyDownTime01 ), Color.White );
 			}
 
 			if ( 6100 < this.heyTime )
 			{
 				if ( this.totalLevel == 40 || this.totalLevel == 44 || this.totalLevel == 47 )
 				{
-					this.spriteBatch.Draw( this.hey04, new Vector2( 100f, ( float )( 208 + this.heyDownTime01 ) ), Color.White );
+					this.spriteBatch.Draw( this.hey04, new Vector2( 100f, 208 + this.heyDownTime01 ), Color.White );
 				}
 				else
 				{
-					this.spriteBatch.Draw( this.hey02, new Vector2( 100f, ( float )( 208 + this.heyDownTime01 ) ), Color.White );
+					this.spriteBatch.Draw( this.hey02, new Vector2( 100f, 208 + this.heyDownTime01 ), Color.White );
 				}
 			}
 			if ( 6800 < this.heyTime )
 			{
-				this.spriteBatch.Draw( this.info, new Vector2( 80f, ( float )( 484 + this.heyDownTime02 ) ), Color.White );
+				this.spriteBatch.Draw( this.info, new Vector2( 80f, 484 + this.heyDownTime02 ), Color.White );
 
 				if ( this.totalLevel == 40 || this.totalLevel == 44 || this.totalLevel == 46 )
 				{
-					this.spriteBatch.Draw( this.congratulations, new Vector2( 300f, ( float )( 560 + this.heyDownTime02 ) ), Color.White );
+					this.spriteBatch.Draw( this.congratulations, new Vector2( 300f, 560 + this.heyDownTime02 ), Color.White );
 				}
 				else if ( this.totalLevel == 47 )
 				{
-					this.spriteBatch.Draw( this.osimai, new Vector2( 300f, ( float )( 560 + this.heyDownTime02 ) ), Color.White );
+					this.spriteBatch.Draw( this.osimai, new Vector2( 300f, 560 + this.heyDownTime02 ), Color.White );
 				}
 				else
 				{
-					this.spriteBatch.Draw( this.goodJob, new Vector2( 300f, ( float )( 560 + this.heyDownTime02 ) ), Color.White );
+					this.spriteBatch.Draw( this.goodJob, new Vector2( 300f, 560 + this.heyDownTime02 ), Color.White );
 				}
 			}
 
@@ -423,7 +423,7 @@ namespace EldeNex
 
 								if ( this.totalLevel == 42 && 2 <= this.tramLossCount || this.totalLevel == 44 && 10 <= this.tramLossCount )
 								{
-									this.hermitTime01 += ( int )gameTime.ElapsedGameTime.Milliseconds;
+									this.hermitTime01 += gameTime.ElapsedGameTime.Milliseconds;
 									if ( 400 <= this.hermitTime01 )
 									{
 										this.hermitTime01 = 0;
@@ -564,7 +564,7 @@ namespace EldeNex
 								this.hermitCueFlg = false;
 								this.fadeInOutFlg = false;
 
-								this.hermitTime01 += ( int )gameTime.ElapsedGameTime.Milliseconds;
+								this.hermitTime01 += gameTime.ElapsedGameTime.Milliseconds;
 								if ( 3000 <= this.hermitTime01 )
 								{
 									this.hermitTime01 = 3000;
@@ -626,7 +626,7 @@ namespace EldeNex
 								this.fadeInOutFlg = false;
 								this.hermitArrowFlg = false;
 
-								this.hermitTime01 += ( int )gameTime.ElapsedGameTime.Milliseconds;
+								this.hermitTime01 += gameTime.ElapsedGameTime.Milliseconds;
 								if ( 400 <= this.hermitTime01 )
 								{
 									this.hermitTime01 = 0;
@@ -714,7 +714,7 @@ namespace EldeNex
 							else if ( this.hermitLevelFlg06 && !this.hermitExitFlg )
 							{
 								this.flashFlg = true;
-								this.hermitTime01 += ( int )gameTime.ElapsedGameTime.Milliseconds;
+								this.hermitTime01 += gameTime.ElapsedGameTime.Milliseconds;
 
 								if ( 400 <= this.hermitTime01 )
 								{

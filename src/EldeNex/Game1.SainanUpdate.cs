@@ -665,7 +665,7 @@ namespace EldeNex
                             biriBiriFlg = true;
 
                             // ステージ18 時間
-                            sainanTime01 += (int)(gameTime.ElapsedGameTime.Milliseconds);
+                            sainanTime01 += gameTime.ElapsedGameTime.Milliseconds;
                             // 1.6秒経ったら実行される
                             if (sainanTime01 >= 1600)
                             {
@@ -828,7 +828,7 @@ namespace EldeNex
             changeSainanFlg = false;
 
             {
-                // もし、「00. うわぁ〜ん」なら実行される
+                // もし、サイナン ステート0なら実行される
                 if (sainanState == Nanjyakorya)
                 {
                     if (sainanExitFlg)
@@ -844,14 +844,14 @@ namespace EldeNex
                         sainanLevelFlg02 = false;
                     }
                 }
-                // もし、「01. ジャンプゲー」なら実行される
+                // もし、サイナン ステート1なら実行される
                 else if (sainanState == EmptyVacancy)
                 {
                     sainanLevelFlg11 = false;
                     sainanLevelFlg02 = false;
                     this.sainanState = EmptyVacancy;
                 }
-                // もし、「02. ステージ3からステージ11、ステージ21からステージ38」なら実行される
+                // もし、サイナン ステート2なら実行される
                 else if (sainanState == BandageSainan)
                 {
                     if (sainanExitFlg && !sainanLevelFlg12)
@@ -902,7 +902,7 @@ namespace EldeNex
                         }
                     }
                 }
-                // もし、「03. 神様のステージ13、セキセイインコ大戦ステージ18で」なら実行される
+                // もし、サイナン ステート3なら実行される
                 else if (sainanState == Yabaiyo)
                 {
                     if (sainanExitFlg)

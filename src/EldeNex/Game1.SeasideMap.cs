@@ -9,7 +9,7 @@ namespace EldeNex
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
         /// <summary>
-        /// ジ・エヴルスの村の更新処理
+        /// 海辺マップの更新処理
         /// </summary>
         /// <param name="gameTime">ゲーム時間</param>
         void SeasideMapUpdate(GameTime gameTime)
@@ -1123,7 +1123,7 @@ namespace EldeNex
         }
 
         /// <summary>
-        /// ジ・エヴルスの村の描画処理
+        /// 海辺マップの描画処理
         /// </summary>
         /// <param name="gameTime">ゲーム時間</param>
         void SeasideMapDraw(GameTime gameTime)

@@ -220,7 +220,7 @@ namespace EldeNex {
         #endregion
         #region シュルシュルメソッド
         /// <summary>
-        /// このメソッドは、シュルフノールナを更新処理します。
+        /// このメソッドは、シュルシュルを更新処理します。
         /// </summary>
         /// <param name="gameTime">アプリケーションの時間を指定する、<see cref="GameTime"/>のスナップショット</param>
         void SyuruSyuruUpdate(GameTime gameTime) {
