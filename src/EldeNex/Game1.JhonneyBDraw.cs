@@ -14,7 +14,7 @@ namespace EldeNex
     public partial class Game1 : Game
     {
         // ジョニ一ビ一の家描画処理
-        private void JhonneyBDraw(Microsoft.Xna.Framework.GameTime gameTime)
+        private void JhonneyBDraw(GameTime gameTime)
         {
             GraphicsDevice.Clear(Color.Black);
 

@@ -40,17 +40,17 @@ namespace EldeNex
                         int random = jBRandom.Next(0, 6);
                         if (random == 0)
                         {
-                            this.gameState = Game1.State.SeasideMap;
+                            this.gameState = State.SeasideMap;
                         }
                         else
                         {
-                            this.gameState = Game1.State.SyuruSyuru;
+                            this.gameState = State.SyuruSyuru;
                             jBReSyuruFlg = true;
                         }
                     }
                     else
                     {
-                        this.gameState = Game1.State.SeasideMap;
+                        this.gameState = State.SeasideMap;
                     }
                 }
             }
@@ -541,12 +541,12 @@ namespace EldeNex
                     break;
             }
 
-            // Game1.State.SeasideMapならばの前提処理
-            if (this.gameState == Game1.State.SeasideMap || gameState == State.SyuruSyuru)
+            // State.SeasideMapならばの前提処理
+            if (this.gameState == State.SeasideMap || gameState == State.SyuruSyuru)
             {
                 changeJhonneyBFlg = false;
                 // ゲームをやり直したならば
-                if (this.gameState == Game1.State.SeasideMap)
+                if (this.gameState == State.SeasideMap)
                 {
                     this.angle = 270f;
                     angleOld = (short)this.angle;

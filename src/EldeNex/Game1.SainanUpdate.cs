@@ -1,3 +1,7 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Input;
+
 namespace EldeNex
 {
   public partial class Game1 : Microsoft.Xna.Framework.Game
@@ -5,7 +9,7 @@ namespace EldeNex
     // ゲームを更新する
     // Parameters:
     //   gameTime: プログラムの実行時間を表すスナップショットのインスタンス
-    private void SainanUpdate(Microsoft.Xna.Framework.GameTime gameTime)
+    private void SainanUpdate(GameTime gameTime)
     {
         // もし、フェードアウトしている場合は実行されない
         if (!sainanCueFlg)
@@ -30,7 +34,7 @@ namespace EldeNex
                 if (cue01 != null && cue01.IsPlaying)
                 {
                     //  Xactの設定どおりに音を停止
-                    this.cue01.Stop(Microsoft.Xna.Framework.Audio.AudioStopOptions.AsAuthored);
+                    this.cue01.Stop(AudioStopOptions.AsAuthored);
                 }
                 this.volumeCue = 2.0f;
                 
@@ -43,7 +47,7 @@ namespace EldeNex
                 this.arrowPosX = 896;
                 this.arrowPosY = 616;
                 
-                this.gameState = Game1.State.SeasideMap;
+                this.gameState = State.SeasideMap;
             }
         }
 
@@ -71,13 +75,13 @@ namespace EldeNex
                                 // 矢印 表示フラグ ON
                                 Arrow(gameTime);
                                 // もし、Bボタンを押したら実行される (条件分岐)
-                                if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.B == ButtonState.Pressed)
                                 {
                                     // サイナン ステート反映フラグ ON
                                     sainanExitFlg = true;
                                 }
                                 // もし、Aボタンを押したら実行される (条件分岐)
-                                else if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                else if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     // フラグ ステージ01 ON
                                     sainanLevelFlg02 = true;
@@ -127,7 +131,7 @@ namespace EldeNex
                         else if (sainanLevelFlg03 && !sainanLevelFlg04)
                         {
                             // もし、ステージ01の点滅説明しているなら実行される
-                            if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                            if (gamePadState.Buttons.A == ButtonState.Pressed)
                             {
                                 // 文章 フェードアウト フラグ ON
                                 fadeStringFlg = true;
@@ -153,7 +157,7 @@ namespace EldeNex
                             if (sainanTime01 == 2000)
                             {
                                 // もし、ゲームパッド A ボタンを押したら実行される
-                                if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     // 文章 点滅 フラグ ON
                                     flashFlg = true;
@@ -185,7 +189,7 @@ namespace EldeNex
                                 flashFlg = false;
                                 
                                 // もし、ゲームパッド A ボタンを押したら実行される
-                                if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     sainanLevelFlg05 = true;
                                 }
@@ -212,7 +216,7 @@ namespace EldeNex
                             {
                                 // 文章 点滅 フラグ OFF
                                 flashFlg = false;
-                                if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed && flashTime >= 300.0f)
+                                if (gamePadState.Buttons.A == ButtonState.Pressed && flashTime >= 300.0f)
                                 {
                                     // 文章 フェードアウト フラグ ON
                                     fadeStringFlg = true;
@@ -249,7 +253,7 @@ namespace EldeNex
                                 flashFlg = false;
 
                                 // もし、ゲームパッド A ボタンを押したら実行される
-                                if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     sainanLevelFlg07 = true;
                                 }
@@ -287,7 +291,7 @@ namespace EldeNex
 
                             Arrow(gameTime);
                             
-                            if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                            if (gamePadState.Buttons.B == ButtonState.Pressed)
                             {
                                 sainanLevelFlg09 = true;
                             }
@@ -328,7 +332,7 @@ namespace EldeNex
                             // 矢印 表示フラグ ON
                             Arrow(gameTime);
                             // もし、Bボタンを押したら実行される (条件分岐)
-                            if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                            if (gamePadState.Buttons.B == ButtonState.Pressed)
                             {
                                 // フラグ ステージ02 ON
                                 sainanLevelFlg11 = true;
@@ -402,13 +406,13 @@ namespace EldeNex
                                     // 矢印 表示フラグ ON
                                     Arrow(gameTime);
                                     // もし、Bボタンを押したら実行される (条件分岐)
-                                    if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
                                         // サイナン ステート反映フラグ ON
                                         sainanExitFlg = true;
                                     }
                                     // もし、Aボタンを押したら実行される (条件分岐)
-                                    else if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    else if (gamePadState.Buttons.A == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ12 ON
                                         sainanLevelFlg12 = true;
@@ -478,13 +482,13 @@ namespace EldeNex
                                 // 矢印 表示フラグ ON
                                 Arrow(gameTime);
                                 // もし、Bボタンを押したら実行される (条件分岐)
-                                if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.B == ButtonState.Pressed)
                                 {
                                     // サイナン ステート反映フラグ ON
                                     sainanExitFlg = true;
                                 }
                                 // もし、Aボタンを押したら実行される (条件分岐)
-                                else if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                else if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     // フラグ ステージ13 ON
                                     sainanLevelFlg13 = true;
@@ -521,7 +525,7 @@ namespace EldeNex
                                     Arrow(gameTime);
                                     
                                     // もし、Bボタンを押したら実行される (条件分岐)
-                                    if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ14 ON
                                         sainanLevelFlg14 = true;
@@ -530,7 +534,7 @@ namespace EldeNex
                                     else if (630 < arrowPosX && arrowPosX < 650 && 250 < arrowPosY && arrowPosY < 280)
                                     {
                                         // もし、Aボタンが押されたら実行される (条件分岐)
-                                        if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                        if (gamePadState.Buttons.A == ButtonState.Pressed)
                                         {
                                             // フラグ ステージ15 ON
                                             sainanLevelFlg15 = true;
@@ -559,7 +563,7 @@ namespace EldeNex
                                     Arrow(gameTime);
 
                                     // もし、Bボタンを押したら実行される (条件分岐)
-                                    if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ14 ON
                                         sainanLevelFlg14 = true;
@@ -568,7 +572,7 @@ namespace EldeNex
                                     else if (630 < arrowPosX && arrowPosX < 650 && 250 < arrowPosY && arrowPosY < 280)
                                     {
                                         // もし、Aボタンが押されたら実行される (条件分岐)
-                                        if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                        if (gamePadState.Buttons.A == ButtonState.Pressed)
                                         {
                                             // フラグ ステージ16 ON
                                             sainanLevelFlg16 = true;
@@ -604,7 +608,7 @@ namespace EldeNex
                                     Arrow(gameTime);
                                     
                                     // もし、Bボタンを押したら実行される (条件分岐)
-                                    if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ14 ON
                                         sainanLevelFlg14 = true;
@@ -613,7 +617,7 @@ namespace EldeNex
                                     else if (630 < arrowPosX && arrowPosX < 650 && 250 < arrowPosY && arrowPosY < 280)
                                     {
                                         // もし、Aボタンが押されたら実行される (条件分岐)
-                                        if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                        if (gamePadState.Buttons.A == ButtonState.Pressed)
                                         {
                                             // フラグ ステージ17 ON
                                             sainanLevelFlg17 = true;
@@ -647,7 +651,7 @@ namespace EldeNex
                                     flashFlg = false;
                                     
                                     // もし、ゲームパッド A ボタンを押したら実行される
-                                    if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.A == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ18 ON
                                         sainanLevelFlg18 = true;
@@ -682,7 +686,7 @@ namespace EldeNex
                                     Arrow(gameTime);
 
                                     // もし、Bボタンを押したら実行される (条件分岐)
-                                    if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                    if (gamePadState.Buttons.B == ButtonState.Pressed)
                                     {
                                         // フラグ ステージ14 ON
                                         sainanLevelFlg14 = true;
@@ -691,7 +695,7 @@ namespace EldeNex
                                     else if (totalLevel == 13 && 620 < arrowPosX && arrowPosX < 650 && 240 < arrowPosY && arrowPosY < 330)
                                     {
                                         // もし、Aボタンが押されたら実行される (条件分岐)
-                                        if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                        if (gamePadState.Buttons.A == ButtonState.Pressed)
                                         {
                                             // フラグ ステージ19 ON
                                             sainanLevelFlg19 = true;
@@ -746,7 +750,7 @@ namespace EldeNex
                             Arrow(gameTime);
 
                             // もし、Bボタンを押したら実行される (条件分岐)
-                            if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                            if (gamePadState.Buttons.B == ButtonState.Pressed)
                             {
                                 // サイナン ステート反映フラグ ON
                                 sainanExitFlg = true;
@@ -755,7 +759,7 @@ namespace EldeNex
                             else if (620 < arrowPosX && arrowPosX < 650 && 240 < arrowPosY && arrowPosY < 330)
                             {
                                 // もし、Aボタンが押されたら実行される (条件分岐)
-                                if (gamePadState.Buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                                if (gamePadState.Buttons.A == ButtonState.Pressed)
                                 {
                                     // フラグ ステージ20 ON
                                     sainanLevelFlg20 = true;
@@ -797,7 +801,7 @@ namespace EldeNex
                             Arrow(gameTime);
                             
                             // もし、Bボタンを押したら実行される (条件分岐)
-                            if (gamePadState.Buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed)
+                            if (gamePadState.Buttons.B == ButtonState.Pressed)
                             {
                                 // サイナン ステート反映フラグ ON
                                 sainanExitFlg = true;
@@ -821,7 +825,7 @@ namespace EldeNex
         }
 
         // もし ゲーム状態が SeasideMap なら実行される
-        if (gameState == Game1.State.SeasideMap)
+        if (gameState == State.SeasideMap)
         {
             angle = 90;
             angleOld = 90;
