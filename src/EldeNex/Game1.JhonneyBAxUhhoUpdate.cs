@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace EldeNex {
 	public partial class Game1 : Game {
 
-		//別れ道ゲーム(?)
+		//オノ(ジョニービー)
 		private void JBAxUpdate(GameTime gameTime) {
 			if (jBAxFlg02 == true && jBAxFlg03 == false) {
 				fadeStringFlg = true;

@@ -807,7 +807,7 @@ namespace EldeNex
             }
             else if (gameState == State.Cloud)
             {
-                #region PlayerStatuesInitialize
+                #region PlayerStatusInitialize
                 cloudChangeFlg = false;
                 position = new Vector3(0, 0.5f, 0);
                 angle = 0;
