@@ -21,7 +21,7 @@ namespace EldeNex {
             /*2D描画開始*/
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 /*0以備考。1予備考。2備考。*/
-                if(uhhoState == FirstUhho && uhhoLevelFlg01 == false) {                                            //uhhoStateが0 && uhhoLevelFlg01がfalse時
+                if(uhhoState == FirstUhho && uhhoLevelFlg01 == false) {                                    //uhhoStateが0 && uhhoLevelFlg01がfalse時
                     spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                       //描画。
                     spriteBatch.Draw(uhhoArmShadow, new Vector2(512, 552), fadeInOutColor);                //描画。
                     spriteBatch.Draw(uhhoBasic, new Vector2(384, 360), fadeInOutColor);                    //描画。
@@ -127,11 +127,11 @@ namespace EldeNex {
                         }
                     }
                 }
-                if(uhhoState == EndUhho) {                                                                       //uhhoStateが1時
+                if(uhhoState == EndUhho) {                                                                 //uhhoStateが1時
                     if(totalLevel == 22 || totalLevel == 23 || totalLevel == 24) {                         //ステージが22 || 23 || 24時
                         spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                   //描画。
                         if(dokkanFlg == true) {                                                            //dokkanFlgがtrue時
-                            spriteBatch.Draw(dokkan, new Vector2(512, 360), fadeInOutColor);              //描画。
+                            spriteBatch.Draw(dokkan, new Vector2(512, 360), fadeInOutColor);               //描画。
                         }
                     } else if(totalLevel == 25 || totalLevel == 26 || totalLevel == 27 ||                  //ステージが25 || 26 || 27 || 28 || 29 || 30 || 31 || 32 || 33時
                               totalLevel == 28 || totalLevel == 29 || totalLevel == 30 ||
@@ -141,7 +141,7 @@ namespace EldeNex {
                         spriteBatch.Draw(graveSleepString, new Vector2(640, 104), fadeInOutColor);         //描画。
                     }
                 }
-                if(uhhoState == Soul) {                                                                       //uhhoStateが2時
+                if(uhhoState == Soul) {                                                                    //uhhoStateが2時
                     spriteBatch.Draw(forest, new Vector2(384, 104), fadeInOutColor);                       //描画。
                     spriteBatch.Draw(graveBasic, new Vector2(512, 104), fadeInOutColor);                   //描画。
                     if(totalLevel == 40) {                                                                 //ステージが40時
@@ -225,7 +225,7 @@ namespace EldeNex {
         /// <param name="gameTime">アプリケーションの時間を指定する、<see cref="GameTime"/>のスナップショット</param>
         void SyuruSyuruUpdate(GameTime gameTime) {
             switch(syuruState) {                                                                         //syuruStateの値で分岐
-                case Snake:                                                                                  //0時
+                case Snake:                                                                              //0時
                     if(syuruLevelFlg01 == false && syuruLevelFlg02 == false) {                           //syuruLevelFlg01がfalse && syuruLevelFlg02がfalse時
                         fadeStringFlg = false;                                                           //変数fadeStringFlgにfalseを代入。
                         syuruTime += gameTime.ElapsedGameTime.Milliseconds;                              //変数syuruTimeに前フレームからの経過時間を足して代入。
@@ -269,11 +269,11 @@ namespace EldeNex {
                         fadeStringFlg = true;                                                            //変数fadeStringFlgにtrueを代入。
                         flashFlg = true;                                                                 //変数flashFlgにtrueを代入。
                         if(fadeStringTime == 0) {                                                        //変数fadeStringTimeが0時
-                            syuruState = HelpEvilsSyuru;                                                              //変数syuruStateに1を代入。
+                            syuruState = HelpEvilsSyuru;                                                 //変数syuruStateに1を代入。
                         }
                     }
                     break;
-                case HelpEvilsSyuru:                                                                                  //1時
+                case HelpEvilsSyuru:                                                                     //1時
                     if(syuruLevelFlg01 == false && syuruLevelFlg04 == false) {                           //変数syuruLevelFlg01がfalse && 変数syuruLevelFlg04がfalse時
                         fadeInOutFlg = false;                                                            //変数fadeInOutFlgにfalseを代入。
                         if(fadeInOutTime == 255) {                                                       //変数fadeInOutTimeが255 時
@@ -328,7 +328,7 @@ namespace EldeNex {
                         warkOldX = -6;
                         warkOldZ = -4;
                     }
-                    syuruState = Snake;                                                                      //変数syuruStateに0を代入。
+                    syuruState = Snake;                                                                  //変数syuruStateに0を代入。
                     syuruTime = 0;                                                                       //変数syuruTimeに0を代入。
                     serumSyurFlg = false;                                                                //変数serumSyurFlgにfalseを代入。
                     serumBMFlg = false;                                                                  //変数serumBMFlgにfalseを代入。
@@ -343,7 +343,7 @@ namespace EldeNex {
                     position = new Vector3(0.0f, 0.5f, 0);                                               //変数positionに新しくVector3を作り、渡した引数を代入。
                     warkOldX = 0;                                                                        //変数warkOldXに0を代入。
                     warkOldZ = 0;                                                                        //変数warkOldZに0を代入。
-                    syuruState = Snake;                                                                      //変数syuruStateに0を代入。
+                    syuruState = Snake;                                                                  //変数syuruStateに0を代入。
                     syuruLevelFlg04 = false;                                                             //変数syuruLevelFlg04にfalseを代入。
                     syuruLevelFlg05 = false;                                                             //変数syuruLevelFlg05にfalseを代入。
                     syuruTime = 0;                                                                       //変数syuruTimeに0を代入。
